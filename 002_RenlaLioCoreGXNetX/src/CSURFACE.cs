@@ -1,0 +1,83 @@
+namespace RenlaLio.Core.GXNetX
+{
+	using System.Runtime.InteropServices;
+
+	/// <summary>
+	/// CSURFACE class
+	/// </summary>
+	public partial class CSURFACE : CHANDLE
+	{
+		/// <summary>
+		/// Constructor.
+		/// </summary>
+		/// <param name="gxNetShared">Core object with common methods</param>
+		/// <param name="iHandle">Handle to GX object</param>
+		/// <param name="bDestroy">
+		///	Indicator if the gx handle should be destroyed when the object that references it gets destroyed
+		/// </param>
+	    internal CSURFACE(CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy) : 
+			    base(gxNetShared, iHandle, bDestroy)
+	    {
+	    }
+
+	    /// <summary>
+	    /// Constructor.
+	    /// </summary>
+	    /// <param name="gxNetShared">Core object with common methods</param>
+	    /// <param name="iHandle">Handle to GX object</param>
+	    /// <remarks>
+	    /// This handle will not be destroyed with the object that references it.
+	    /// </remarks>
+	    internal CSURFACE(CGXNETCore gxNetShared, int iHandle) : 
+		    base(gxNetShared, iHandle)
+	    {
+	    }
+
+	    /// <summary>
+	    /// Constructor.
+	    /// </summary>
+	    internal CSURFACE()
+	    {
+	    }
+
+		private void Cleanup()
+		{
+			this.mu();
+		}
+
+		/// <summary>
+		/// Called when the object is being disposed (typically when the 
+		///	managed object is destroyed during garbage collection)
+		///	</summary>
+		///	<param name="disposing">True is called from Dispose function or false if called 
+		///		from the class destructor </param>
+		protected override void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
+		{
+			// The class-level call runs before base.Dispose on the explicit path and the finalizer
+			// path. The flag passes to the base unchanged.
+			if (disposing)
+			{
+				// The finally ensures base.Dispose runs even when the preceding call throws.
+				try
+				{
+					this.mu();
+				}
+				finally
+				{
+					base.Dispose(true);
+				}
+			}
+			else
+			{
+				try
+				{
+					this.mu();
+				}
+				finally
+				{
+					base.Dispose(false);
+				}
+			}
+		}
+    }
+}

@@ -1,0 +1,15 @@
+namespace Ixritra.Engine.Core.SWIG {
+/// <summary>
+/// Values 0 to 6 in declared order.
+/// </summary>
+public enum IPJ_PARM_LST {
+  IPJ_PARM_LST_COORDINATESYSTEM,
+  IPJ_PARM_LST_DATUM,
+  IPJ_PARM_LST_PROJECTION,
+  IPJ_PARM_LST_UNITS,
+  IPJ_PARM_LST_LOCALDATUMDESCRIPTION,
+  IPJ_PARM_LST_LOCALDATUMNAME,
+  IPJ_PARM_LST_UNITSDESCRIPTION
+}
+
+}

@@ -1,0 +1,13 @@
+namespace Ixritra.Engine.Core.SWIG {
+/// <summary>
+/// UNKNOWN is 0, the default for an unset field.
+/// </summary>
+public enum SECTION_ORIENTATION {
+  SECTION_ORIENTATION_UNKNOWN,
+  SECTION_ORIENTATION_PLAN,
+  SECTION_ORIENTATION_SECTION,
+  SECTION_ORIENTATION_CROOKED,
+  SECTION_ORIENTATION_GMSYS
+}
+
+}

@@ -1,0 +1,27 @@
+using System.Windows;
+using System.Windows.Controls;
+
+namespace SurveyManagerWPF
+{
+    /// <summary>
+    /// Interaction logic for AuthenticatingMessageWindow.xaml
+    /// </summary>
+    public partial class AuthenticatingMessageWindow : System.Windows.Window
+    {
+       
+        /// <summary>
+        /// The constructor never calls InitializeComponent, so the XAML content and button handler
+        /// are not loaded.
+        /// </summary>
+        public AuthenticatingMessageWindow()
+        {
+        }
+
+
+        private void buttonCancel_Click(object sender, RoutedEventArgs e)
+        {
+            Close();
+        }
+
+    }
+}
