@@ -41,12 +41,13 @@ namespace SurveyManagerWPF
         }
 
         /// <summary>
-        /// Values of -3 and -2 close the window; the value is still reported afterwards.
+        /// Negative values (-1 when work ends, -2 and -3) close the window; the value is still
+        /// reported afterwards.
         /// </summary>
         public void HandleProgressEvent(object sender, GeoSurveyStorage.ProgressEventArgs e)
         {
             int counterA = e.PercentDone;
-            if (counterA == -3 || counterA == -2)
+            if (counterA < 0)
             {
                 this.progressCounter = e.PercentDone;
                 // Invoke marshals the close onto the UI thread because this handler may run on a

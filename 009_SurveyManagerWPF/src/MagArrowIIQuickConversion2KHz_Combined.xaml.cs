@@ -1,6 +1,6 @@
 using Microsoft.Win32;
 using MagDataLib;
-using MagDataLib.GeoSurveyStorage;
+using static MagDataLib.GeoSurveyStorage;
 using System;
 using System.Globalization;
 using System.IO;

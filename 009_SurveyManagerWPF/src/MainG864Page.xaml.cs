@@ -6,7 +6,6 @@ using Serilog;
 using MagDataLib;
 using HtmlAgilityPack;
 using System.Xml.XPath;
-using MagDataLibHelpers;
 
 namespace SurveyManagerWPF
 {

@@ -1,4 +1,4 @@
-using MagDataLib.GeoSurveyStorage;
+using static MagDataLib.GeoSurveyStorage;
 using System.Windows;
 
 namespace SurveyManagerWPF

@@ -1,5 +1,5 @@
 using MagDataLib;
-using MagDataLib.GeoSurveyStorage;
+using static MagDataLib.GeoSurveyStorage;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;
@@ -215,10 +215,10 @@ namespace SurveyManagerWPF
                     else // more than one file selected, not a directory import, so sort here
                     {
                         // Several files are ordered by the integer in their names, so 2.txt comes
-                        // before 10.txt. A name that is not an integer throws FormatException
-                        // here, including the .magdata files the dialog offers.
+                        // before 10.txt. Names that are not integers, such as .magdata files,
+                        // follow in the order they were selected.
                         paths = paths.OrderBy(
-                            item => Int32.Parse(Path.GetFileNameWithoutExtension(item), System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                            item => Int32.TryParse(Path.GetFileNameWithoutExtension(item), System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.InvariantCulture, out int number) ? number : Int32.MaxValue).ToArray();
                     }
 
                     FilterProgressDialogBox progressDialog = new FilterProgressDialogBox
@@ -513,7 +513,7 @@ namespace SurveyManagerWPF
 					// so a failed check can roll back all of it.
 					DbTransaction txn = SurveyManagerApp.ProjectViewModel.MSurveyStorage.MDbConnection.BeginTransaction();
 					// SetPpsTimes verifies database sample times match PPS and fixes small nonmonotonic time issues
-					SurveyManagerApp.ProjectViewModel.MSurveyStorage.SetPpsTimes("MFAMS", (int)atom.SurveyId, sampleRate, 1,
+					SurveyManagerApp.ProjectViewModel.MSurveyStorage.SetPpsTimes(magType, (int)atom.SurveyId, sampleRate, 1,
 						importException => // lambda handler matches Func<AppImportException, bool>
 						{
 							switch (importException.Id)
@@ -1156,9 +1156,7 @@ namespace SurveyManagerWPF
                             {
                                 if (MessageBox.Show("Cancel changes?", "Yes or no?", MessageBoxButton.YesNo) == MessageBoxResult.No)
                                 {
-                                    // The sender is the SurveysCB ListBox, not a ComboBox, so this
-                                    // cast throws.
-                                    ComboBox comboBox = (ComboBox)sender;
+                                    ListBox comboBox = (ListBox)sender;
                                     handleSelection = false;
                                     comboBox.SelectedItem = e.RemovedItems[0];
                                 }

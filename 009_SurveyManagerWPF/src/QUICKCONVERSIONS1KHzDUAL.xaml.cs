@@ -1,7 +1,7 @@
 using MagDataLib;
-using MagDataLib.GeoSurveyStorage;
+using static MagDataLib.GeoSurveyStorage;
 using Microsoft.Win32;
-using SurveyManagerApp.SurveyViewModel;
+using Path = System.IO.Path;
 using System;
 using System.Globalization;
 using System.IO;
@@ -200,14 +200,14 @@ namespace SurveyManagerWPF
                     if (mStandardOffsets)
                     {
                         // Sensor 0
-                        geometry[0, 0] = (double)Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
-                        geometry[0, 1] = (double)Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
-                        geometry[0, 2] = (double)Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
+                        geometry[0, 0] = Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
+                        geometry[0, 1] = Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
+                        geometry[0, 2] = Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
 
                         // Sensor 1
-                        geometry[1, 0] = (double)Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
-                        geometry[1, 1] = (double)Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
-                        geometry[1, 2] = (double)Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
+                        geometry[1, 0] = Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
+                        geometry[1, 1] = Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
+                        geometry[1, 2] = Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
                     }
 
                     //define where we want data we export to start and end
@@ -370,14 +370,14 @@ namespace SurveyManagerWPF
                     if (mStandardOffsets)
                     {
                         // Sensor 0
-                        geometry[0, 0] = (double)Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
-                        geometry[0, 1] = (double)Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
-                        geometry[0, 2] = (double)Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
+                        geometry[0, 0] = Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
+                        geometry[0, 1] = Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
+                        geometry[0, 2] = Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
 
                         // Sensor 1
-                        geometry[1, 0] = (double)Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
-                        geometry[1, 1] = (double)Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
-                        geometry[1, 2] = (double)Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
+                        geometry[1, 0] = Geometry4Points.MAGARROW_DEFAULT_LEFT_OFFSET;
+                        geometry[1, 1] = Geometry4Points.MAGARROW_DEFAULT_FORWARD_OFFSET;
+                        geometry[1, 2] = Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
                     }
                     
                     //run the mfam to gdb importer and exporter.  The status will be sent to the progress bar.

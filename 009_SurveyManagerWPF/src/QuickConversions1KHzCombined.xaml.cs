@@ -1,5 +1,5 @@
 using MagDataLib;
-using MagDataLib.GeoSurveyStorage;
+using static MagDataLib.GeoSurveyStorage;
 using Microsoft.Win32;
 using System;
 using System.Globalization;

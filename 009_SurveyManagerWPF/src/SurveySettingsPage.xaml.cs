@@ -11,7 +11,7 @@ using com.pritarix.parsers.dxf;
 using com.pritarix.parsers.gpx;
 using com.pritarix.parsers.kml;
 using MagDataLib;
-using MagDataLib.GeoSurveyStorage;
+using static MagDataLib.GeoSurveyStorage;
 using static MagDataLib.GeoSurveyStorage.SurveyStorage;
 
 namespace SurveyManagerWPF
@@ -562,22 +562,22 @@ namespace SurveyManagerWPF
             {
                 case ".dxf":
                 case ".DXF":
-                    typeOfRoute = GeoRoute.RouteType.DXF;
+                    typeOfRoute = GeoRoute.RouteType.ROUTE_TYPE_DXF;
                     break;
                 case ".gpx":
                 case ".GPX":
-                    typeOfRoute = GeoRoute.RouteType.GPX;
+                    typeOfRoute = GeoRoute.RouteType.ROUTE_TYPE_GPX;
                     break;
                 case ".kml":
                 case ".KML":
-                    typeOfRoute = GeoRoute.RouteType.KML;
+                    typeOfRoute = GeoRoute.RouteType.ROUTE_TYPE_KML;
                     break;
                 default:
-                    typeOfRoute = GeoRoute.RouteType.INVALID;
+                    typeOfRoute = GeoRoute.RouteType.ROUTE_TYPE_UNKNOWN;
                     break;
             }
 
-            if (typeOfRoute == GeoRoute.RouteType.INVALID)
+            if (typeOfRoute == GeoRoute.RouteType.ROUTE_TYPE_UNKNOWN)
             {
                 MessageBox.Show("Invalid route type.  Acquisition not loaded.");
                 return;
@@ -610,9 +610,9 @@ namespace SurveyManagerWPF
                 // that count is above zero.
                 switch (typeOfRoute)
                 {
-                    case GeoRoute.RouteType.DXF:
-                        AntlrInputStream input = CharStreams.fromStream(new MemoryStream(fileBytes));
-                        typeOfRoute = GeoRoute.RouteType.DXF;
+                    case GeoRoute.RouteType.ROUTE_TYPE_DXF:
+                        ICharStream input = CharStreams.fromStream(new MemoryStream(fileBytes));
+                        typeOfRoute = GeoRoute.RouteType.ROUTE_TYPE_DXF;
                         DxfParserRules parser = new DxfParserRules(new CommonTokenStream(new DxfLexerRules(input)));
                         parser.BuildParseTree = true;
                         var drawing = parser.r();
@@ -631,7 +631,7 @@ namespace SurveyManagerWPF
                         MessageBox.Show("DXF file contains " + polylineCount.ToString() + " lines\n consisting of " + vertexCount.ToString() + " marks."); 
                         break;
 
-                    case GeoRoute.RouteType.GPX:
+                    case GeoRoute.RouteType.ROUTE_TYPE_GPX:
                         GpxParser gpxParser = new GpxParser(new CommonTokenStream(new GpxLexer(CharStreams.fromStream(new MemoryStream(fileBytes)))));
                         gpxParser.BuildParseTree = true;
                         var gpxTree = gpxParser.document();
@@ -649,7 +649,7 @@ namespace SurveyManagerWPF
                         MessageBox.Show("GPX file contains " + routeCount.ToString() + " lines\n consisting of " + routepointCount.ToString() + " marks.");
                         break;
 
-                    case GeoRoute.RouteType.KML:
+                    case GeoRoute.RouteType.ROUTE_TYPE_KML:
                         KmlParser kmlParser = new KmlParser(new CommonTokenStream(new KmlLexer(CharStreams.fromStream(new MemoryStream(fileBytes)))));
                         kmlParser.BuildParseTree = true;
                         var kmlTree = kmlParser.document();
@@ -672,7 +672,7 @@ namespace SurveyManagerWPF
                         break;
 
                     default:
-                        typeOfRoute = GeoRoute.RouteType.INVALID;
+                        typeOfRoute = GeoRoute.RouteType.ROUTE_TYPE_UNKNOWN;
                         break;
                 }
             }

@@ -33,9 +33,9 @@ namespace SurveyManagerWPF
 
 		private void DoApply ( object sender, RoutedEventArgs e )
 		{
-			// The two buttons share a group, so only the upgrade choice passes this test; choosing
-			// to keep the version leaves the dialog open.
-			if ( ( ( bool ) DatabaseSchemaOptionalButton.IsChecked ) && ( !( ( bool ) DatabaseSchemaFoundButton.IsChecked ) ) ) {
+			// The two buttons share a group, so at most one is checked; with neither the dialog
+			// stays open.
+			if ( ( ( bool ) DatabaseSchemaOptionalButton.IsChecked ) || ( ( bool ) DatabaseSchemaFoundButton.IsChecked ) ) {
 				mSelectedVersion = ( bool ) DatabaseSchemaOptionalButton.IsChecked ? mOptionalVersion : mFoundVersion;
 				DialogResult = true;
 				Close ();
