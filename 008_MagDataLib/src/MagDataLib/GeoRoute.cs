@@ -171,9 +171,9 @@ namespace MagDataLib
             NETGeographicLib.Geodesic wgs84 = new Geodesic(NETGeographicLib.Constants.WGS84.EquatorialRadius, NETGeographicLib.Constants.WGS84.Flattening);
             double azi1, azi2, l;
             wgs84.Inverse(gwStartingPoint.Latitude, gwStartingPoint.Longitude,
-                gwFirstLineEnd.Latitude, gwFirstLineEnd.Longitude, out azi1, out azi2, out l);
+                gwFirstLineEnd.Latitude, gwFirstLineEnd.Longitude, out l, out azi1, out azi2);
 
-            return createSimpleArrayRoute(gwStartingPoint, azi2, azi1, dLineSpacing, 
+            return createSimpleArrayRoute(gwStartingPoint, azi1, l, dLineSpacing, 
                 dMarkSpacing, iLineCount, bToLeft, bReversed, strRouteClass);
         }
 

@@ -10,7 +10,6 @@ using Antlr4.Runtime.Tree;
 using ITokenStream = Antlr4.Runtime.ITokenStream;
 using DataStream = Antlr4.Runtime.AntlrInputStream;
 
-using System.Diagnostics.CodeAnalysis;
 
 
 #pragma warning disable 162
@@ -423,7 +422,7 @@ public class DxfParserRules : Parser
       case 5:
         EnterOuterAlt(_localctx, 5);
         {
-        State = 61; attributeProp();
+        State = 61; anyOtherLine();
         }
         break;
       case 6:

@@ -7,7 +7,6 @@
 // </auto-generated>
 //------------------------------------------------------------------------------
 
-using System.Diagnostics.CodeAnalysis;
 using Antlr4.Runtime.Misc;
 using DFA = global::Antlr4.Runtime.Dfa.DFA;
 using IToken = global::Antlr4.Runtime.IToken;
