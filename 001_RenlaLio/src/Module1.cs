@@ -119,7 +119,7 @@ unsafe internal partial class Module1
 
 	internal static void ThrowNestedModuleLoadException(Exception innerException, Exception nestedException)
 	{
-		String errorMessage = new String("A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n");
+		String errorMessage = "A nested exception occurred after the primary exception that caused the C++ module to fail to load.\n";
 		throw new ModuleLoadExceptionHandlerException(errorMessage, innerException, nestedException);
 	}
 
@@ -214,7 +214,7 @@ unsafe internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe void InitializeDefaultAppDomain(LanguageSupport* support)
 	{
-		String errorMessage = new String("The C++ module failed to load while attempting to initialize the default appdomain.\n");
+		String errorMessage = "The C++ module failed to load while attempting to initialize the default appdomain.\n";
 		SetErrorMessage((bk*)support, errorMessage);
 		jc();
 	}
@@ -222,7 +222,7 @@ unsafe internal partial class Module1
 	[DebuggerStepThrough]
 	internal static unsafe void InitializeUninitializer(LanguageSupport* support)
 	{
-		String errorMessage = new String("The C++ module failed to load during registration for the unload events.\n");
+		String errorMessage = "The C++ module failed to load during registration for the unload events.\n";
 		SetErrorMessage((bk*)support, errorMessage);
 		RegisterModuleUninitializer(checked(new EventHandler(DomainUnload)));
 	}
@@ -315,7 +315,7 @@ unsafe internal partial class Module1
 		RuntimeHelpers.PrepareConstrainedRegions();
 		try
 		{
-			String errorMessage = new String("The C++ module failed to load.\n");
+			String errorMessage = "The C++ module failed to load.\n";
 			SetErrorMessage((bk*)support, errorMessage);
 			// Incrementing inside an empty try's finally means er is counted and flag is set
 			// together, so Cleanup only decrements a count that was actually raised.
