@@ -21,7 +21,7 @@ public class SWIGTYPE_p_p_IOBJ_GDOC {
   /// zero handle as on null.
   /// </summary>
   protected SWIGTYPE_p_p_IOBJ_GDOC() {
-    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
   }
 
   /// <summary>
@@ -29,7 +29,7 @@ public class SWIGTYPE_p_p_IOBJ_GDOC {
   /// code as a null pointer without checking first.
   /// </summary>
   internal static System.Runtime.InteropServices.HandleRef getCPtr(SWIGTYPE_p_p_IOBJ_GDOC obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   /// <summary>
@@ -37,7 +37,7 @@ public class SWIGTYPE_p_p_IOBJ_GDOC {
   /// change is made on the native side here.
   /// </summary>
   internal static System.Runtime.InteropServices.HandleRef swigRelease(SWIGTYPE_p_p_IOBJ_GDOC obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_p_IOBJ_GVIEW {
@@ -48,15 +48,15 @@ public class SWIGTYPE_p_p_IOBJ_GVIEW {
   }
 
   protected SWIGTYPE_p_p_IOBJ_GVIEW() {
-    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
   }
 
   internal static System.Runtime.InteropServices.HandleRef getCPtr(SWIGTYPE_p_p_IOBJ_GVIEW obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   internal static System.Runtime.InteropServices.HandleRef swigRelease(SWIGTYPE_p_p_IOBJ_GVIEW obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_SMPEnd {
@@ -67,15 +67,15 @@ public class SWIGTYPE_p_SMPEnd {
   }
 
   protected SWIGTYPE_p_SMPEnd() {
-    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
   }
 
   internal static System.Runtime.InteropServices.HandleRef getCPtr(SWIGTYPE_p_SMPEnd obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   internal static System.Runtime.InteropServices.HandleRef swigRelease(SWIGTYPE_p_SMPEnd obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_SMPStart {
@@ -86,15 +86,15 @@ public class SWIGTYPE_p_SMPStart {
   }
 
   protected SWIGTYPE_p_SMPStart() {
-    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
   }
 
   internal static System.Runtime.InteropServices.HandleRef getCPtr(SWIGTYPE_p_SMPStart obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   internal static System.Runtime.InteropServices.HandleRef swigRelease(SWIGTYPE_p_SMPStart obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 }
 public class SWIGTYPE_p_WPARAM {
@@ -105,14 +105,14 @@ public class SWIGTYPE_p_WPARAM {
   }
 
   protected SWIGTYPE_p_WPARAM() {
-    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, nint.Zero);
+    swigCPtr = new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero);
   }
 
   internal static System.Runtime.InteropServices.HandleRef getCPtr(SWIGTYPE_p_WPARAM obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 
   internal static System.Runtime.InteropServices.HandleRef swigRelease(SWIGTYPE_p_WPARAM obj) {
-    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, nint.Zero) : obj.swigCPtr;
+    return (obj == null) ? new System.Runtime.InteropServices.HandleRef(null, System.IntPtr.Zero) : obj.swigCPtr;
   }
 }

@@ -1,0 +1,45 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace Ixritra.Engine.Core.SWIG {
+
+public class GS_D4MATRIX : IDisposable {
+  private HandleRef swigCPtr;
+  protected bool swigCMemOwn;
+
+  public GS_D4MATRIX(IntPtr cPtr, bool cMemoryOwn) {
+    swigCMemOwn = cMemoryOwn;
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public static HandleRef getCPtr(GS_D4MATRIX obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+
+  ~GS_D4MATRIX() {
+    Dispose(false);
+  }
+
+  public void Dispose() {
+    Dispose(true);
+    GC.SuppressFinalize(this);
+  }
+
+  protected virtual void Dispose(bool disposing) {
+    lock(this) {
+      if (swigCPtr.Handle != IntPtr.Zero) {
+        if (swigCMemOwn) {
+          swigCMemOwn = false;
+          renlalio_corePINVOKE.delete_GS_D4MATRIX(swigCPtr);
+        }
+        swigCPtr = new HandleRef(null, IntPtr.Zero);
+      }
+    }
+  }
+
+  public GS_D4MATRIX() : this(renlalio_corePINVOKE.new_GS_D4MATRIX(), true) {
+  }
+
+}
+
+}
