@@ -124,9 +124,17 @@ namespace Ixritra.Engine.Core.Managed
             {
                 using (ZipArchive archive = ZipFile.OpenRead(zipFileName))
                 {
-                    // The true argument overwrites files that already exist in the destination
-                    // folder.
-                    archive.ExtractToDirectory(directoryToExtractTo, true);
+                    // Files that already exist in the destination folder are overwritten.
+                    string root = Path.GetFullPath(directoryToExtractTo + Path.DirectorySeparatorChar);
+                    foreach (ZipArchiveEntry entry in archive.Entries)
+                    {
+                        string target = Path.GetFullPath(Path.Combine(root, entry.FullName));
+                        if (!target.StartsWith(root, StringComparison.Ordinal))
+                            throw new IOException("Entry " + entry.FullName + " lies outside " + directoryToExtractTo);
+                        Directory.CreateDirectory(Path.GetDirectoryName(target));
+                        if (entry.Name.Length > 0)
+                            entry.ExtractToFile(target, true);
+                    }
                 }
             }
             catch (Exception ex)
