@@ -63,6 +63,12 @@ public partial class CGX_NET : CGXNETCore
         }
     }
 
+    /// <summary>The same start without a registry key (the form SurveyManagerApp uses).</summary>
+    public CGX_NET(string programName, string version, int maxVirtualMemory, IWin32Window window, int flags)
+      : this(null, programName, version, maxVirtualMemory, window, flags)
+    {
+    }
+
     /// <summary>
     /// Attaches without starting the engine; m_bCreate stays false so this instance is not marked
     /// as the creator.
@@ -141,6 +147,28 @@ public partial class CGX_NET : CGXNETCore
         CGXNETCore.OnLockParentWindow += LockParentWindow;
         CGXNETCore.OnUnlockParentWindow += UnlockParentWindow;
         GC.KeepAlive(this);
+    }
+
+    /// <summary>
+    /// The handlers the subscription means: the engine's dialogs are parented to parentWnd (or the
+    /// window given at start) until the unlock puts the previous parent back.
+    /// </summary>
+    protected new IntPtr LockParentWindow(IWin32Window parentWnd, ref IntPtr hWndPrevHandle)
+    {
+        if (!GeoEngine.Engine.IsRunning(m_hGeoGxHandle)) return IntPtr.Zero;
+        var session = GeoEngine.Engine.Session(m_hGeoGxHandle);
+        IntPtr hWnd = (parentWnd ?? m_iWindow)?.Handle ?? IntPtr.Zero;
+        if (session.Get("ParentWindow", IntPtr.Zero) != hWnd)
+        {
+            hWndPrevHandle = session.Get("ParentWindow", IntPtr.Zero);
+            session.Set("ParentWindow", hWnd);
+        }
+        return hWnd;
+    }
+
+    protected new void UnlockParentWindow(IntPtr hWndLockHandle, IntPtr hWndPrevHandle)
+    {
+        if (GeoEngine.Engine.IsRunning(m_hGeoGxHandle)) GeoEngine.Engine.Session(m_hGeoGxHandle).Set("ParentWindow", hWndPrevHandle);
     }
 
     protected void TearDownParentWindowHandlers()

@@ -28,7 +28,7 @@ internal partial class Module1
     /// </summary>
     internal unsafe static int FilterSEHWrapper(_EXCEPTION_POINTERS* pExp)
     {
-        nint lhs = new(pExp);
+        IntPtr lhs = new(pExp);
         return CGXNETCore.FilterSEH(lhs);
     }
 
@@ -38,13 +38,13 @@ internal partial class Module1
     /// </summary>
     internal unsafe static void* GetStackWrapper()
     {
-        nint stack = CGXNETCore.GetStack();
+        IntPtr stack = CGXNETCore.GetStack();
         return stack.ToPointer();
     }
 
     internal unsafe static void ReleaseStackWrapper(void* pStack)
     {
-        nint lhs = new(pStack);
+        IntPtr lhs = new(pStack);
         CGXNETCore.ReleaseStack(lhs);
     }
 }

@@ -9,6 +9,7 @@
      EngineObject Get(int h)  /  T Get<T>(int h)         throws EngineError("Engine", ..., Engine.InvalidHandle) on 0/released
      bool IsValid(int h)      void Release(int h)  (0 or already released: no-op)      int Count
      IntPtr Start(string program, string version, object context = null)  starts a session and publishes its handle
+                              (EngineError NoProgram when program is null or empty)
                               on the calling thread (named data slot Engine.Slot = "geogx_handle")
      void Publish(IntPtr)     IntPtr Current (this thread's published handle, Zero if none)
      bool IsRunning(IntPtr)   EngineObject Session(IntPtr) (throws EngineError when not running)
@@ -51,7 +52,7 @@ namespace GeoEngine
 	public static class Engine
 	{
 		public const string Slot = "geogx_handle";
-		public const int InvalidHandle = 1, NoSession = 2, WrongKind = 3;
+		public const int InvalidHandle = 1, NoSession = 2, WrongKind = 3, NoProgram = 4;
 		static readonly ConcurrentDictionary<int, EngineObject> sTable = new ConcurrentDictionary<int, EngineObject>();
 		static int sNext;
 
@@ -77,6 +78,7 @@ namespace GeoEngine
 		// Sessions: a session is an object of kind "session"; its handle is what the wrappers keep as IntPtr.
 		public static IntPtr Start(string program, string version, object context = null)
 		{
+			if (string.IsNullOrEmpty(program)) throw new EngineError("Engine", "No program name to start the engine for", NoProgram);
 			int h = Create("session", context);
 			Get(h).Set("Program", program).Set("Version", version);
 			Publish((IntPtr)h);

@@ -18,17 +18,7 @@ namespace RenlaLio.Core.GXNet
 	}
 	public partial class CDB
 	{
-		public void GetChanStr(int line, int chan, int ind, ref string str_val, int str_val_size) { GX.Sym(this, line, "Str", ref str_val, str_val_size); }
-		public void GetRegSymbSetting(int symb, string name, ref string setting, int setting_size) { GX.Sym(this, symb, "RegSymbSetting", ref setting, setting_size); }
-		public void IFormatChan(int chan, double val, ref string str_val, int str_val_size) { GX.Sym(this, chan, "FormatChan", ref str_val, str_val_size); }
-		public void IGetChanClass(int chan, ref string cl, int cl_size) { GX.Sym(this, chan, "Class", ref cl, cl_size); }
 		public void ILineLabel(int line, ref string label, int label_size, int format) { GX.Sym(this, line, "Label", ref label, label_size); }
-		public void IGetChanLabel(int chan, ref string label, int label_size) { GX.Sym(this, chan, "Label", ref label, label_size); }
-		public void IGetChanName(int chan, ref string name, int name_size) { GX.Sym(this, chan, "Name", ref name, name_size); }
-		public void IGetChanUnit(int chan, ref string unit, int unit_size) { GX.Sym(this, chan, "Unit", ref unit, unit_size); }
-		public void IGetName(int name, ref string psz_name, int psz_name_size) { GX.Get(this, GX.K("Name", name), ref psz_name, psz_name_size); }
-		public void IGetSymbName(int symb, ref string name, int name_size) { GX.Sym(this, symb, "Name", ref name, name_size); }
-		public int IiCoordPair(string chan, ref string pair, int pair_size) { int r = GX.Get(this, GX.K("CoordPair", chan), ref pair, pair_size); return r; }
 		public void ILineNumber2(int line, ref string line_number, int line_number_size) { GX.Sym(this, line, "Number2", ref line_number, line_number_size); }
 		public static void ISetLineName(int num, int type, int ver, ref string name, int name_size) { name = ""; }
 		public static void ISetLineName2(string al_num, int type, int ver, ref string name, int name_size) { name = ""; }
@@ -40,6 +30,16 @@ namespace RenlaLio.Core.GXNet
 		public void IGetVAProfColorFile(int ch, ref string @file, int file_size) { GX.Sym(this, ch, "ProfColorFile", ref @file, file_size); }
 		public void IGetVAProfSectOption(int ch, ref string option, int option_size) { GX.Sym(this, ch, "ProfSectOption", ref option, option_size); }
 		public void IGetVASectColorFile(int ch, ref string @file, int file_size) { GX.Sym(this, ch, "SectColorFile", ref @file, file_size); }
+		public void GetChanStr(int line, int chan, int ind, ref string str_val, int str_val_size) { GX.Get(this, GX.K("ChanStr", line, chan, ind), ref str_val, str_val_size); }
+		public void GetRegSymbSetting(int symb, string name, ref string setting, int setting_size) { GX.Sym(this, symb, "RegSymbSetting", ref setting, setting_size); }
+		public void IFormatChan(int chan, double val, ref string str_val, int str_val_size) { GX.O(this); GX.O(chan); str_val = GX.Cut(val.ToString(System.Globalization.CultureInfo.InvariantCulture), str_val_size); }
+		public void IGetChanClass(int chan, ref string cl, int cl_size) { GX.Sym(this, chan, "Class", ref cl, cl_size); }
+		public void IGetChanLabel(int chan, ref string label, int label_size) { GX.Sym(this, chan, "Label", ref label, label_size); }
+		public void IGetChanName(int chan, ref string name, int name_size) { GX.Sym(this, chan, "Name", ref name, name_size); }
+		public void IGetChanUnit(int chan, ref string unit, int unit_size) { GX.Sym(this, chan, "Unit", ref unit, unit_size); }
+		public void IGetName(int name, ref string psz_name, int psz_name_size) { GX.Get(this, GX.K("Name", name), ref psz_name, psz_name_size); }
+		public void IGetSymbName(int symb, ref string name, int name_size) { GX.Sym(this, symb, "Name", ref name, name_size); }
+		public int IiCoordPair(string chan, ref string pair, int pair_size) { int r = GX.Get(this, GX.K("CoordPair", chan), ref pair, pair_size); return r; }
 	}
 	public partial class CEVOOBJMETA
 	{
@@ -66,7 +66,6 @@ namespace RenlaLio.Core.GXNet
 	}
 	public partial class CIPJ
 	{
-		public void CompareTo(CIPJ ipj2, ref string message, int message_size) { GX.Get(this, "CompareTo", ref message, message_size); }
 		public int iCompareDatumsToSpecifiedToleranceWithFeedback(CIPJ ipj2, int sig_digits, ref string str_val, int str_val_size) { int r = GX.Get(this, GX.K("CompareDatumsToSpecifiedToleranceWithFeedback", sig_digits), ref str_val, str_val_size); return r; }
 		public int iCoordinateSystemsAreTheSameToSpecifiedToleranceWithFeedback(CIPJ ipj2, int sig_digits, int sig_digits_EN, ref string str_val, int str_val_size) { int r = GX.Get(this, GX.K("CoordinateSystemsAreTheSameToSpecifiedToleranceWithFeedback", sig_digits, sig_digits_EN), ref str_val, str_val_size); return r; }
 		public void IGetDisplayName(ref string str_val, int str_val_size) { GX.Get(this, "DisplayName", ref str_val, str_val_size); }
@@ -82,6 +81,7 @@ namespace RenlaLio.Core.GXNet
 		public int iWarpsAreTheSameToSpecifiedToleranceWithFeedback(CIPJ ipj2, int sig_digits, ref string str_val, int str_val_size) { int r = GX.Get(this, GX.K("WarpsAreTheSameToSpecifiedToleranceWithFeedback", sig_digits), ref str_val, str_val_size); return r; }
 		public void GetFromBinaryAsString(ref string str_val, int str_val_size) { GX.Get(this, "FromBinaryAsString", ref str_val, str_val_size); }
 		public int iGetAuthorityID(ref string authority, int authority_size) { int r = GX.Get(this, "AuthorityID", ref authority, authority_size); return r; }
+		public void CompareTo(CIPJ ipj2, ref string message, int message_size) { GX.Get(this, "CompareTo", ref message, message_size); }
 	}
 	public partial class CITR
 	{
@@ -121,6 +121,64 @@ namespace RenlaLio.Core.GXNet
 	public partial class CVV
 	{
 		public void IGetString(int element, ref string str_val, int str_val_size) { GX.Get(this, GX.K("String", element), ref str_val, str_val_size); }
+	}
+	public partial class CMETA
+	{
+		public void IGetAttribString(int ph_object, int ph_attrib, ref string value, int value_size) { GX.Get(this, GX.K("AttribString", ph_object, ph_attrib), ref value, value_size); }
+		public void IGetObjName(int ph_object, ref string name, int name_size) { GX.Get(this, GX.K("ObjName", ph_object), ref name, name_size); }
+	}
+	public static partial class CMULTIGRID3DUTIL
+	{
+		public static void ImportFromVoxel(string project_file, string grid3d_file, string multi_voxset_attribute, ref string p_uuid_string, int p_uuid_string_size) { p_uuid_string = ""; }
+	}
+	public partial class CMVIEW
+	{
+		public CMETA IGetMeta(string group, ref string meta, int meta_size) { GX.Get(this, GX.K("Meta", group), ref meta, meta_size); return new CMETA(GX.O(this).Get(GX.K("Meta.Handle", group), 0), false); }
+		public void IGetDefPlane(ref string name, int name_size) { GX.Get(this, "DefPlane", ref name, name_size); }
+		public void GetPlaneSurface(int plane, ref string surface, int surface_size) { GX.Get(this, GX.K("PlaneSurface", plane), ref surface, surface_size); }
+		public void Capture3DSnapshot(string name, string description, int light_weight, ref string guid, int guid_size) { GX.Get(this, GX.K("Capture3DSnapshot", name, description, light_weight), ref guid, guid_size); }
+		public void IGetNameExtClipPLY(int ext_ply, ref string name, int name_size) { GX.Get(this, GX.K("NameExtClipPLY", ext_ply), ref name, name_size); }
+		public static void ColorDescr(int color, ref string color_descr, int color_descr_size) { color_descr = ""; }
+		public void GetMakerName(int group, ref string str_val, int str_val_size) { GX.Get(this, GX.K("MakerName", group), ref str_val, str_val_size); }
+		public void IGenNewGroupName(string group, ref string new_name, int new_name_size) { GX.Get(this, GX.K("GenNewGroupName", group), ref new_name, new_name_size); }
+		public void GetGroupGUID(int group, ref string guid, int guid_size) { GX.Get(this, GX.K("GroupGUID", group), ref guid, guid_size); }
+		public void AddFolder3D(string name, string parent_guid, ref string guid, int guid_size) { GX.Get(this, GX.K("AddFolder3D", name, parent_guid), ref guid, guid_size); }
+		public void IGroupName(int group_num, ref string group_name, int group_name_size) { GX.Get(this, GX.K("GroupName", group_num), ref group_name, group_name_size); }
+		public void IGetName(ref string name, int name_size) { GX.Get(this, "Name", ref name, name_size); }
+		public void GetGUID(ref string guid, int guid_size) { GX.Get(this, "GUID", ref guid, guid_size); }
+		public void IGetClassName(string cl, ref string name, int name_size) { GX.Get(this, GX.K("ClassName", cl), ref name, name_size); }
+		public void GetSurfaceFilename(string group, ref string filename, int filename_size) { GX.Get(this, GX.K("SurfaceFilename", group), ref filename, filename_size); }
+	}
+	public partial class CPLY
+	{
+		public void IGetDescription(ref string desc, int desc_size) { GX.Get(this, "Description", ref desc, desc_size); }
+	}
+	public partial class CRA
+	{
+		public int IiGets(ref string strbuff, int strbuff_size) { int r = GX.Get(this, "Gets", ref strbuff, strbuff_size); return r; }
+	}
+	public partial class CREG
+	{
+		public void Get(string parm, ref string data, int data_size) { GX.Get(this, GX.K("Get", parm), ref data, data_size); }
+		public void GetOne(int loc, ref string parm, int parm_size, ref string data, int data_size) { GX.Get(this, GX.K("One.parm", loc), ref parm, parm_size); GX.Get(this, GX.K("One.data", loc), ref data, data_size); }
+		public void MatchString(string parm, ref string data, int data_size) { GX.Get(this, GX.K("MatchString", parm), ref data, data_size); }
+	}
+	public partial class CSEGYREADER
+	{
+		public void GetXYUnits(ref string xy_units, int xy_units_size) { GX.Get(this, "XYUnits", ref xy_units, xy_units_size); }
+		public void GetZType(ref string z_type, int z_type_size) { GX.Get(this, "ZType", ref z_type, z_type_size); }
+		public void GetPossibleZUnits(ref string z_units_list, int z_units_list_size) { GX.Get(this, "PossibleZUnits", ref z_units_list, z_units_list_size); }
+		public void GetZUnits(ref string z_units, int z_units_size) { GX.Get(this, "ZUnits", ref z_units, z_units_size); }
+		public void GetZOffsetUnits(ref string z_units, int z_units_size) { GX.Get(this, "ZOffsetUnits", ref z_units, z_units_size); }
+		public void GetTextHeader(ref string text, int text_size) { GX.Get(this, "TextHeader", ref text, text_size); }
+		public static void GetTraceDataTypeName(int index, ref string name, int name_size) { name = ""; }
+		public static void GetTraceDataTypeDisplayName(int index, ref string name, int name_size) { name = ""; }
+		public void GetTraceDataType(ref string name, int name_size) { GX.Get(this, "TraceDataType", ref name, name_size); }
+		public void GetTraceLengthConfiguration(ref string which_header, int which_header_size, ref int location) { GX.Get(this, "TraceLengthConfiguration.which_header", ref which_header, which_header_size); GX.Get(this, "TraceLengthConfiguration.location", ref location); }
+		public void GetSampleIntervalConfiguration(ref string which_header, int which_header_size, ref int location) { GX.Get(this, "SampleIntervalConfiguration.which_header", ref which_header, which_header_size); GX.Get(this, "SampleIntervalConfiguration.location", ref location); }
+		public void GetZOffsetConfiguration(ref string which_header, int which_header_size, ref int location) { GX.Get(this, "ZOffsetConfiguration.which_header", ref which_header, which_header_size); GX.Get(this, "ZOffsetConfiguration.location", ref location); }
+		public void GetSliceFilenames(ref string filename_list, int filename_list_size) { GX.Get(this, "SliceFilenames", ref filename_list, filename_list_size); }
+		public void GetTraceHeaderAsJson(int trace_number, ref string text, int text_size) { GX.Get(this, GX.K("TraceHeaderAsJson", trace_number), ref text, text_size); }
 	}
 	public static partial class CSTR
 	{
@@ -202,10 +260,6 @@ namespace RenlaLio.Core.GXNet
 		public static void GetViewURL(ref string url, int url_size) { url = ""; }
 		public static void IGetLicenseInfo(int sys_lic, ref string info, int info_size) { info = ""; }
 	}
-	public static partial class CMULTIGRID3DUTIL
-	{
-		public static void ImportFromVoxel(string project_file, string grid3d_file, string multi_voxset_attribute, ref string p_uuid_string, int p_uuid_string_size) { p_uuid_string = ""; }
-	}
 	public partial class CTB
 	{
 		public void GetString(int row, int col, ref string val, int val_size) { GX.Get(this, GX.K("String", row, col), ref val, val_size); }
@@ -214,24 +268,6 @@ namespace RenlaLio.Core.GXNet
 	public partial class CTPAT
 	{
 		public void IGetSolidPattern(int index, ref string code, int code_size, ref string label, int label_size, ref string descr, int descr_size, ref int color) { GX.Get(this, GX.K("SolidPattern.code", index), ref code, code_size); GX.Get(this, GX.K("SolidPattern.label", index), ref label, label_size); GX.Get(this, GX.K("SolidPattern.descr", index), ref descr, descr_size); GX.Get(this, GX.K("SolidPattern.color", index), ref color); }
-	}
-	public partial class CMVIEW
-	{
-		public CMETA IGetMeta(string group, ref string meta, int meta_size) { GX.Get(this, GX.K("Meta", group), ref meta, meta_size); return new CMETA(GX.O(this).Get(GX.K("Meta.Handle", group), 0), false); }
-		public void IGetDefPlane(ref string name, int name_size) { GX.Get(this, "DefPlane", ref name, name_size); }
-		public void GetPlaneSurface(int plane, ref string surface, int surface_size) { GX.Get(this, GX.K("PlaneSurface", plane), ref surface, surface_size); }
-		public void Capture3DSnapshot(string name, string description, int light_weight, ref string guid, int guid_size) { GX.Get(this, GX.K("Capture3DSnapshot", name, description, light_weight), ref guid, guid_size); }
-		public void IGetNameExtClipPLY(int ext_ply, ref string name, int name_size) { GX.Get(this, GX.K("NameExtClipPLY", ext_ply), ref name, name_size); }
-		public static void ColorDescr(int color, ref string color_descr, int color_descr_size) { color_descr = ""; }
-		public void GetMakerName(int group, ref string str_val, int str_val_size) { GX.Get(this, GX.K("MakerName", group), ref str_val, str_val_size); }
-		public void IGenNewGroupName(string group, ref string new_name, int new_name_size) { GX.Get(this, GX.K("GenNewGroupName", group), ref new_name, new_name_size); }
-		public void GetGroupGUID(int group, ref string guid, int guid_size) { GX.Get(this, GX.K("GroupGUID", group), ref guid, guid_size); }
-		public void AddFolder3D(string name, string parent_guid, ref string guid, int guid_size) { GX.Get(this, GX.K("AddFolder3D", name, parent_guid), ref guid, guid_size); }
-		public void IGroupName(int group_num, ref string group_name, int group_name_size) { GX.Get(this, GX.K("GroupName", group_num), ref group_name, group_name_size); }
-		public void IGetName(ref string name, int name_size) { GX.Get(this, "Name", ref name, name_size); }
-		public void GetGUID(ref string guid, int guid_size) { GX.Get(this, "GUID", ref guid, guid_size); }
-		public void IGetClassName(string cl, ref string name, int name_size) { GX.Get(this, GX.K("ClassName", cl), ref name, name_size); }
-		public void GetSurfaceFilename(string group, ref string filename, int filename_size) { GX.Get(this, GX.K("SurfaceFilename", group), ref filename, filename_size); }
 	}
 	public partial class CUSERMETA
 	{
@@ -244,42 +280,6 @@ namespace RenlaLio.Core.GXNet
 	public partial class CVA
 	{
 		public void IGetString(int row, int col, ref string str_val, int str_val_size) { GX.Get(this, GX.K("String", row, col), ref str_val, str_val_size); }
-	}
-	public partial class CMETA
-	{
-		public void IGetAttribString(int ph_object, int ph_attrib, ref string value, int value_size) { GX.Get(this, GX.K("AttribString", ph_object, ph_attrib), ref value, value_size); }
-		public void IGetObjName(int ph_object, ref string name, int name_size) { GX.Get(this, GX.K("ObjName", ph_object), ref name, name_size); }
-	}
-	public partial class CPLY
-	{
-		public void IGetDescription(ref string desc, int desc_size) { GX.Get(this, "Description", ref desc, desc_size); }
-	}
-	public partial class CRA
-	{
-		public int IiGets(ref string strbuff, int strbuff_size) { int r = GX.Get(this, "Gets", ref strbuff, strbuff_size); return r; }
-	}
-	public partial class CREG
-	{
-		public void Get(string parm, ref string data, int data_size) { GX.Get(this, GX.K("Get", parm), ref data, data_size); }
-		public void GetOne(int loc, ref string parm, int parm_size, ref string data, int data_size) { GX.Get(this, GX.K("One.parm", loc), ref parm, parm_size); GX.Get(this, GX.K("One.data", loc), ref data, data_size); }
-		public void MatchString(string parm, ref string data, int data_size) { GX.Get(this, GX.K("MatchString", parm), ref data, data_size); }
-	}
-	public partial class CSEGYREADER
-	{
-		public void GetXYUnits(ref string xy_units, int xy_units_size) { GX.Get(this, "XYUnits", ref xy_units, xy_units_size); }
-		public void GetZType(ref string z_type, int z_type_size) { GX.Get(this, "ZType", ref z_type, z_type_size); }
-		public void GetPossibleZUnits(ref string z_units_list, int z_units_list_size) { GX.Get(this, "PossibleZUnits", ref z_units_list, z_units_list_size); }
-		public void GetZUnits(ref string z_units, int z_units_size) { GX.Get(this, "ZUnits", ref z_units, z_units_size); }
-		public void GetZOffsetUnits(ref string z_units, int z_units_size) { GX.Get(this, "ZOffsetUnits", ref z_units, z_units_size); }
-		public void GetTextHeader(ref string text, int text_size) { GX.Get(this, "TextHeader", ref text, text_size); }
-		public static void GetTraceDataTypeName(int index, ref string name, int name_size) { name = ""; }
-		public static void GetTraceDataTypeDisplayName(int index, ref string name, int name_size) { name = ""; }
-		public void GetTraceDataType(ref string name, int name_size) { GX.Get(this, "TraceDataType", ref name, name_size); }
-		public void GetTraceLengthConfiguration(ref string which_header, int which_header_size, ref int location) { GX.Get(this, "TraceLengthConfiguration.which_header", ref which_header, which_header_size); GX.Get(this, "TraceLengthConfiguration.location", ref location); }
-		public void GetSampleIntervalConfiguration(ref string which_header, int which_header_size, ref int location) { GX.Get(this, "SampleIntervalConfiguration.which_header", ref which_header, which_header_size); GX.Get(this, "SampleIntervalConfiguration.location", ref location); }
-		public void GetZOffsetConfiguration(ref string which_header, int which_header_size, ref int location) { GX.Get(this, "ZOffsetConfiguration.which_header", ref which_header, which_header_size); GX.Get(this, "ZOffsetConfiguration.location", ref location); }
-		public void GetSliceFilenames(ref string filename_list, int filename_list_size) { GX.Get(this, "SliceFilenames", ref filename_list, filename_list_size); }
-		public void GetTraceHeaderAsJson(int trace_number, ref string text, int text_size) { GX.Get(this, GX.K("TraceHeaderAsJson", trace_number), ref text, text_size); }
 	}
 	public partial class C3DN
 	{

@@ -54,7 +54,7 @@ namespace RenlaLio.Core.GXNet
 	public partial class CHANDLE
 	{
 		/// <summary>Releases the engine object when this wrapper owns it; the wrapper is invalid afterwards.</summary>
-		private protected void iDestroy()
+		protected void iDestroy()
 		{
 			if (m_bDestroy && m_hHandle != 0) Engine.Release(m_hHandle);
 			m_hHandle = 0;
