@@ -6,11 +6,11 @@ namespace RenlaLio.Core.GXNetX
 	/// </summary>
 	public class C3DC : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal C3DC(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal C3DC(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal C3DC(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal C3DC(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}
@@ -20,11 +20,11 @@ namespace RenlaLio.Core.GXNetX
 	}
 	public partial class C3DN : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal C3DN(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal C3DN(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal C3DN(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal C3DN(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}
@@ -74,11 +74,11 @@ namespace RenlaLio.Core.GXNetX
 	}
 	public partial class C3DV : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal C3DV(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal C3DV(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal C3DV(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal C3DV(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}

@@ -4,13 +4,13 @@ namespace RenlaLio.Core.GXNetX
 	public partial class CAGG : RenlaLio.Core.GXNetX.CHANDLE
 	{
 
-		internal CAGG(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal CAGG(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		
 		}
 	
-		internal CAGG(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal CAGG(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 

@@ -3,11 +3,11 @@ namespace RenlaLio.Core.GXNetX
 {
 	public partial class CBF : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal CBF(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal CBF(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal CBF(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal CBF(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}

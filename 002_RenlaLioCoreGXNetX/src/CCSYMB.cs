@@ -3,11 +3,11 @@ namespace RenlaLio.Core.GXNetX
 {
 	public partial class CCSYMB : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal CCSYMB(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal CCSYMB(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal CCSYMB(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal CCSYMB(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}

@@ -3,11 +3,11 @@ namespace RenlaLio.Core.GXNetX
 {
 	public partial class CDAT : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal CDAT(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal CDAT(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal CDAT(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal CDAT(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}

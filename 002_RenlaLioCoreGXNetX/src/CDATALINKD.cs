@@ -3,11 +3,11 @@ namespace RenlaLio.Core.GXNetX
 {
 	public partial class CDATALINKD : RenlaLio.Core.GXNetX.CHANDLE
 	{
-		internal CDATALINKD(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
+		internal CDATALINKD(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle, [MarshalAs(UnmanagedType.U1)] bool bDestroy)
 		: base(gxNetShared, iHandle, bDestroy)
 		{
 		}
-		internal CDATALINKD(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, int iHandle)
+		internal CDATALINKD(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, int iHandle)
 		: base(gxNetShared, iHandle)
 		{
 		}
@@ -18,7 +18,7 @@ namespace RenlaLio.Core.GXNetX
 		/// Forwards to the overload that takes an explicit buffer size, giving root_name a buffer
 		/// size of 1024.
 		/// </summary>
-		public static RenlaLio.Core.GXNetX.CDATALINKD CreateArcLYRX(RenlaLio.Core.GXNet.CGXNETCore gxNetShared, string arc_lyrx_file, string arc_srylx_file, ref string root_name)
+		public static RenlaLio.Core.GXNetX.CDATALINKD CreateArcLYRX(RenlaLio.Core.GXNetX.CGXNETCore gxNetShared, string arc_lyrx_file, string arc_srylx_file, ref string root_name)
 		{
 			return RenlaLio.Core.GXNetX.CDATALINKD.CreateArcLYRX(gxNetShared, arc_lyrx_file, arc_srylx_file, ref root_name, 1024);
 		}

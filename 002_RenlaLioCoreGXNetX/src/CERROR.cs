@@ -18,3 +18,8 @@ namespace RenlaLio.Core.GXNetX {
         }
     }
 }
+namespace RenlaLio.Core.GXNetX {
+    public class CREFERENCE_ERROR : System.ApplicationException {
+        public CREFERENCE_ERROR() : base("Class handle has been previously deleted") { }
+    }
+}

@@ -111,7 +111,7 @@ namespace RenlaLio.Core.GXNetX {
                 throw new System.Exception("Object was not instantiated with a valid CGX_NET object.");
             }
             if (m_hHandle == 0) {
-                throw new RenlaLio.Core.GXNet.CREFERENCE_ERROR();
+                throw new RenlaLio.Core.GXNetX.CREFERENCE_ERROR();
             }
         }
 

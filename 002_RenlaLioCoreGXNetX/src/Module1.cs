@@ -30,12 +30,10 @@ internal partial class Module1 {
     [System.Runtime.ConstrainedExecution.ReliabilityContract(System.Runtime.ConstrainedExecution.Consistency.WillNotCorruptState, System.Runtime.ConstrainedExecution.Cer.Success)]
     public static extern unsafe void* EncodePointer(void* _Ptr);
 
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged | System.Runtime.CompilerServices.MethodImplOptions.PreserveSig)]
     [System.Security.SuppressUnmanagedCodeSecurity]
-    internal static extern unsafe void delete(void* p0);
+    internal static unsafe void delete(void* p0) => System.Runtime.InteropServices.Marshal.FreeHGlobal((nint)p0);
 
     [System.Runtime.InteropServices.DllImport("ucrtbase.dll", EntryPoint = "_cexit", SetLastError = true, CallingConvention = System.Runtime.InteropServices.CallingConvention.Cdecl)]
-    [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Unmanaged)]
     [System.Security.SuppressUnmanagedCodeSecurity]
     internal static extern void _cexit();
 
@@ -51,17 +49,17 @@ internal partial class Module1 {
 
     internal static unsafe int FilterSEHWrapper(_EXCEPTION_POINTERS* pExp) {
         nint sEHData = new System.IntPtr((void*)pExp);
-        return RenlaLio.Core.GXNet.CGXNETCore.FilterSEH(sEHData);
+        return RenlaLio.Core.GXNetX.CGXNETCore.FilterSEH(sEHData);
     }
 
     internal static unsafe void* GetStackWrapper() {
-        nint stack = RenlaLio.Core.GXNet.CGXNETCore.GetStack();
+        System.IntPtr stack = RenlaLio.Core.GXNetX.CGXNETCore.GetStack();
         return stack.ToPointer();
     }
 
     internal static unsafe void ReleaseStackWrapper(void* pStack) {
         nint stack = new System.IntPtr(pStack);
-        RenlaLio.Core.GXNet.CGXNETCore.ReleaseStack(stack);
+        RenlaLio.Core.GXNetX.CGXNETCore.ReleaseStack(stack);
     }
 
     [System.Security.SecurityCritical]
@@ -442,7 +440,7 @@ internal partial class Module1 {
         if (InitializeLock() == flag) {
             // 256 bytes gives 32 slots of 8-byte function pointers, which is why the size is set
             // to 32.
-            nint ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             fg = (delegate*<void>*)EncodePointer(ptr.ToPointer());
             fk = fg;
             fh = 32ul;
@@ -456,7 +454,7 @@ internal partial class Module1 {
     internal static unsafe int _initatexit_app_domain() {
         bool flag = true;
         if (InitializeLock() == flag) {
-            nint ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
+            System.IntPtr ptr = System.Runtime.InteropServices.Marshal.AllocHGlobal(256);
             // Begin and end both start at the encoded base, meaning the exit list is empty.
             delegate*<void>* ptr2 = (delegate*<void>*)EncodePointer(ptr.ToPointer());
             __onexitbegin_app_domain = ptr2;
@@ -476,7 +474,7 @@ internal partial class Module1 {
     internal static unsafe delegate*<void*> ResolveMethodFunctionPointer(delegate*<void*> methodToken) {
         // The pointer value is actually a metadata method token, which is resolved against this
         // module to get a callable address.
-        nint functionPointer = GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer();
+        System.IntPtr functionPointer = GetThisModuleHandle().ResolveMethodHandle((int)(nint)methodToken).GetFunctionPointer();
         return (delegate*<void*>)functionPointer.ToPointer();
     }
 }

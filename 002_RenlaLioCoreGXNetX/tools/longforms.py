@@ -1,0 +1,98 @@
+#!/usr/bin/env python3
+# Writes the long forms (buffer size added) of the wrappers from the calls their short forms make.
+# Usage: longforms.py SRC_DIR OUT_FILE   (OUT_FILE itself is skipped when reading SRC_DIR)
+import os, re, sys
+
+SIG = re.compile(r'(?P<pre>(?:public|internal|protected)[\w\s.<>]*?)\b(?P<name>@?\w+)\s*\((?P<params>[^()]*)\)\s*\{\s*(?://[^\n]*\n\s*)*'
+                 r'(?:return\s+)?(?:[\w.]+\.)?(?P=name)\s*\((?P<args>[^;{}]*)\)\s*;\s*\}')
+CLS = re.compile(r'^[ \t]*(?P<mods>(?:public|internal|static|partial|sealed|abstract|\s)+)class\s+(?P<cls>\w+)', re.M)
+NS = re.compile(r'^\s*namespace\s+([\w.]+)', re.M)
+OVER = {}  # computed bodies, read from tools/overrides.txt (Class.Member<TAB>body)
+VAL = {'string', 'String', 'System.String', 'int', 'Int32', 'System.Int32', 'double', 'Double', 'System.Double'}
+
+def split(s):
+    out, d, cur = [], 0, ''
+    for ch in s:
+        d += ch in '([<'; d -= ch in ')]>'
+        if ch == ',' and d == 0: out.append(cur.strip()); cur = ''
+        else: cur += ch
+    return out + ([cur.strip()] if cur.strip() else [])
+
+def param(p):
+    p = re.sub(r'\[[^\]]*\]\s*', '', p).strip()
+    m = re.match(r'(ref|out)\s+(.*)', p)
+    mod, p = (m.group(1), m.group(2)) if m else ('', p)
+    t, n = p.rsplit(None, 1)
+    return [mod, t, n]
+
+def body(static, ret, name, largs, sizes, over):
+    """One call into the engine for each output; the key is the member's name and its value inputs."""
+    h = largs[0][2] if static else 'this'
+    ins = [a[2] for a in largs[(1 if static else 0):] if not a[0] and a[1] in VAL and len(a) == 3]
+    outs = [a for a in largs if a[0] in ('ref', 'out') and a[1] in VAL]
+    if over: return over if over.startswith(' {') else ' => ' + over + ';'
+    def get(a, key):
+        k = 'K(' + ', '.join(['"' + key + '"'] + ins) + ')'
+        return 'GX.Get(%s, %s, ref %s%s)' % (h, k, a[2], ', ' + sizes[a[2]] if a[2] in sizes else '')
+    if len(outs) == 1: return ' => ' + get(outs[0], name) + ';'
+    outs.sort(key=lambda a: a[2] not in sizes)
+    calls = [get(a, name + '.' + a[2].lstrip('@')) + ';' for a in outs]
+    if ret == 'int': calls = calls[1:] + ['return ' + calls[0]]
+    return ' { ' + ' '.join(calls or ['GX.O(%s);' % h]) + ' }'
+
+def scan(src, skip):
+    groups = {}
+    for root, _, files in os.walk(src):
+        for fn in sorted(files):
+            path = os.path.join(root, fn)
+            if not fn.endswith('.cs') or os.path.abspath(path) == os.path.abspath(skip): continue
+            text = open(path, encoding='utf-8-sig').read()
+            ns = NS.search(text)
+            for m in SIG.finditer(text):
+                params = [param(p) for p in split(m.group('params'))]
+                args = split(m.group('args'))
+                if len(args) <= len(params): continue
+                pm = {p[2]: p for p in params}
+                largs, sizes = [], {}
+                for a in args:
+                    n = re.sub(r'^(ref|out)\s+', '', a)
+                    if n in pm: largs.append(pm[n])
+                    elif re.match(r'^-?\d+$', a): largs.append(['', 'int', None, a])
+                    else: raise SystemExit('%s: %s: argument %s' % (path, m.group('name'), a))
+                # a buffer size belongs to the last string output before it without one, else to the next
+                strs = [a for a in largs if a[0] and a[1] in ('string', 'String', 'System.String')]
+                for i, a in enumerate(largs):
+                    if a[2] is None:
+                        o = [b for b in largs[:i] if b in strs and b[2] not in sizes][-1:] or [b for b in largs[i:] if b in strs and b[2] not in sizes][:1]
+                        a[2] = o[0][2].lstrip('@') + '_size'; sizes[o[0][2]] = a[2]
+                for b in strs:  # outputs that share one buffer size
+                    sizes.setdefault(b[2], next((sizes[c[2]] for c in strs[strs.index(b):] if c[2] in sizes), None))
+                cm = [c for c in CLS.finditer(text) if c.start() < m.start()][-1]
+                pre = m.group('pre').split()
+                if pre[-1] not in ('void', 'int'): print('written by hand:', m.group('name')); continue
+                static = 'static' in pre
+                decl = '\t\t%s %s%s %s(%s)' % (pre[0], 'static ' if static else '', pre[-1], m.group('name'),
+                        ', '.join(((a[0] + ' ') if a[0] else '') + a[1] + ' ' + a[2] for a in largs))
+                key = (ns.group(1) if ns else '', ' '.join(cm.group('mods').split()), cm.group('cls'))
+                line = decl + body(static, pre[-1], m.group('name').lstrip('@'), largs, sizes, OVER.get(key[2] + '.' + m.group('name')))
+                groups.setdefault(key, [])
+                if line not in groups[key]: groups[key].append(line)
+    return groups
+
+def main(src, out):
+    ov = os.path.join(os.path.dirname(os.path.abspath(__file__)), 'overrides.txt')
+    for l in open(ov, encoding='utf-8') if os.path.exists(ov) else []:
+        if '\t' in l: k, v = l.rstrip('\n').split('\t', 1); OVER[k] = v
+    groups = scan(src, out)
+    lines = ['// Long forms of the wrappers (the buffer size added), written by tools/longforms.py from the short forms\' calls.',
+             'using System;', 'using GeoEngine;', 'using static RenlaLio.Core.GXNetX.GX;', '']
+    for ns in sorted({k[0] for k in groups}):
+        lines.append('namespace ' + ns + '\n{')
+        for k in sorted(k for k in groups if k[0] == ns):
+            lines += ['\t%s class %s\n\t{' % (k[1], k[2])] + groups[k] + ['\t}']
+        lines.append('}')
+    open(out, 'w').write('\n'.join(lines) + '\n')
+    print(sum(len(v) for v in groups.values()), 'long forms in', len(groups), 'classes')
+
+if __name__ == '__main__':
+    main(*sys.argv[1:3])
