@@ -458,7 +458,7 @@ namespace Converter
 				case "devkitraw":
 					// Returning false from the callback is the handler's answer for each import
 					// exception; the message is echoed to stderr.
-					appDataInterface.ImportSurveyData(files, converterOptions.instrumentType, "import-log.txt", -1, 1000, 0, 50, 
+					appDataInterface.ImportSurveyData(files, converterOptions.instrumentType, "import-log.txt", -1, 1000, 1, 0, 50, 
 						delegate(AppImportException importException)
 						{
 							Console.Error.WriteLine(importException.Message);

@@ -1,10 +1,8 @@
 using System;
 using System.Data.SQLite;
 using System.IO;
-using NETGeographic;
 
 using MagDataLib;
-using Cs5741B;
 
 namespace MagDataLib {
 	public partial class GeoSurveyStorage    {

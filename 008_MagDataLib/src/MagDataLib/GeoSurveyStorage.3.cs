@@ -3,10 +3,8 @@ using System.Linq;
 using System.Data.SQLite;
 using System.IO;
 using System.Globalization;
-using static MagDataLib.ProjectOperations;
 using static MagDataLib.GeoSurveyStorage;
 using static MagDataLib.MagDataTypes;
-using NETGeographic;
 
 /// <summary>
 /// this is the implementation of the program's internal data store.

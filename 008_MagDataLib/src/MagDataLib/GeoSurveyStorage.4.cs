@@ -4,8 +4,6 @@ using System.Data.SQLite;
 using System.Data.Common;
 using System.IO;
 using System.Text;
-using DatabaseMigration;
-using GeographicLib;
 using System.Runtime.Versioning;
 
 
