@@ -90,9 +90,8 @@ namespace RenlaLio.Core.Managed
                 return Failure.FromException(new ArgumentNullException($"{nameof(success)}.{nameof(success.Result)}"));
             }
 
-            // GetResult turns a failed or null inner Expected into default(T). Try<T> then reports
-            // that null as a generic "Operation failed" Failure, losing the inner error text.
-            return Expected.Try(() => GetResult(function((expected as Success<T>).Result)));
+            // The inner Expected is passed on as is; a null one becomes an "Operation failed" Failure.
+            return Expected.TryE(() => function((expected as Success<T>).Result));
         }
 
         public static Expected<TOut> Map<TIn, TOut>(this Expected<TIn> expected, Func<TIn, TOut> function)
@@ -162,7 +161,9 @@ namespace RenlaLio.Core.Managed
 
             // An exception thrown by the function is caught and reported as a Failure. A null
             // return is passed on as is.
-            return Expected.Try(() => function());
+            Expected result = null;
+            Expected ran = Expected.Try(() => { result = function(); });
+            return ran.WasSuccessful() ? result : ran;
         }
 
         public static Failure<TResult> FailedWithNullArgument<TResult>(string name)
