@@ -19,20 +19,38 @@ namespace RenlaLio.Core.GXNetX
 		}
 
 		internal static EngineObject O(CHANDLE h) { h.CheckValid(); return Call(() => Engine.Get(h.Handle)); }
+		internal static EngineObject O(int handle) => Call(() => Engine.Get(handle));
+		/// <summary>The engine session of the context a static call is given.</summary>
 		internal static EngineObject O(CGXNETCore c) => Call(() => Engine.Session(c.GetGeoGXHandle()));
+		internal static string Cut(string s, int size) => Engine.Cut(s, size);
 		internal static string K(string name, params object[] args) => EngineObject.Key(name, args);
-		/// <summary>A value computed from the input, once the context's session is known to run.</summary>
-		internal static string Str(CGXNETCore c, string value, int size) { O(c); return Engine.Cut(value, size); }
 
 		// What the engine keeps on an object (or on the context's session) is read back under the
 		// member's name and its inputs; 1 when the engine holds a value, 0 when not.
-		static int Get(EngineObject o, string key, ref string v, int size) { v = Engine.Cut(o.Str(key), size); return o.Has(key) ? 1 : 0; }
+		static int Get(EngineObject o, string key, ref string v, int size) { v = Cut(o.Str(key), size); return o.Has(key) ? 1 : 0; }
 		internal static int Get(CHANDLE h, string key, ref string v, int size) => Get(O(h), key, ref v, size);
 		internal static int Get(CGXNETCore c, string key, ref string v, int size) => Get(O(c), key, ref v, size);
 		internal static void Get(CHANDLE h, string key, ref int v) => v = O(h).Get(key, v);
 		internal static void Get(CHANDLE h, string key, ref double v) => v = O(h).Get(key, v);
 		internal static void Get(CGXNETCore c, string key, ref int v) => v = O(c).Get(key, v);
 		internal static void Get(CGXNETCore c, string key, ref double v) => v = O(c).Get(key, v);
+		// ... or on the object of a symbol/line handle the call names.
+		internal static void Sym(CHANDLE h, int symb, string key, ref string v, int size) { O(h); v = Cut(O(symb).Str(key), size); }
+		// The desktop state (current project, document...) is kept on the context's session.
+		internal static int Session(CGXNETCore c, string key, ref string v, int size) => Get(c, key, ref v, size);
+		internal static void Session(CGXNETCore c, string key, ref int v) => Get(c, key, ref v);
+		internal static void Session(CGXNETCore c, string key, ref double v) => Get(c, key, ref v);
+
+		/// <summary>Parents the engine's dialogs to owner for the call: the context locks now, unlocks on Dispose.</summary>
+		internal static IDisposable Lock(CGXNETCore c, System.Windows.Forms.IWin32Window owner) => new Locked(c, owner);
+
+		sealed class Locked : IDisposable
+		{
+			readonly CGXNETCore mCore;
+			readonly IntPtr mLock, mPrev;
+			internal Locked(CGXNETCore c, System.Windows.Forms.IWin32Window owner) { mCore = c; mLock = c.LockParentWindow(owner, ref mPrev); }
+			public void Dispose() => mCore.UnlockParentWindow(mLock, mPrev);
+		}
 	}
 
 	public partial class CGXNETCore
@@ -74,21 +92,18 @@ namespace RenlaLio.Core.GXNetX
 		/// <summary>A new data link on the context's session; the root name is the layer file's name.</summary>
 		public static CDATALINKD CreateArcLYRX(CGXNETCore gxNetShared, string arc_lyrx_file, string arc_srylx_file, ref string root_name, int root_name_size)
 		{
-			root_name = GX.Str(gxNetShared, System.IO.Path.GetFileNameWithoutExtension(arc_lyrx_file ?? ""), root_name_size);
-			int h = Engine.Create("DATALINKD", gxNetShared);
-			Engine.Get(h).Set("File", arc_lyrx_file).Set("StyleFile", arc_srylx_file);
+			root_name = GX.Cut(System.IO.Path.GetFileNameWithoutExtension(arc_lyrx_file ?? ""), root_name_size);
+			GX.O(gxNetShared);
+			int h = Engine.Create("CDATALINKD", gxNetShared);
+			Engine.Get(h).Set("arc_lyrx_file", arc_lyrx_file).Set("arc_srylx_file", arc_srylx_file);
 			return new CDATALINKD(gxNetShared, h);
 		}
 	}
 
 	public partial class CMVIEW
 	{
-		/// <summary>The group's metadata as a new engine object; meta is the name kept for the group.</summary>
-		public CMETA IGetMeta(string group, ref string meta, int meta_size)
-		{
-			GX.Get(this, GX.K("IGetMeta", group), ref meta, meta_size);
-			return new CMETA(m_gxNetShared, Engine.Create("META", m_gxNetShared));
-		}
+		/// <summary>The group's metadata object kept on the view (not owned); meta is its name.</summary>
+		public CMETA IGetMeta(string group, ref string meta, int meta_size) { GX.Get(this, GX.K("Meta", group), ref meta, meta_size); return new CMETA(m_gxNetShared, GX.O(this).Get(GX.K("Meta.Handle", group), 0), false); }
 	}
 
 	public partial class C3DN { private void Delete3DN() => DestroyNative(); }

@@ -1,13 +1,15 @@
 #!/usr/bin/env python3
 # Writes the long forms (buffer size added) of the wrappers from the calls their short forms make.
-# Usage: longforms.py SRC_DIR OUT_FILE   (OUT_FILE itself is skipped when reading SRC_DIR)
+# Usage: longforms.py SRC_DIR OUT_FILE [EARLIER_LONGFORMS.cs...]   (OUT_FILE itself is skipped when reading SRC_DIR)
+# A member the earlier version (001/004) already has keeps that body; a static one reaches the session of
+# the context it is given. Others read back what the engine keeps under the member's name and inputs.
 import os, re, sys
 
 SIG = re.compile(r'(?P<pre>(?:public|internal|protected)[\w\s.<>]*?)\b(?P<name>@?\w+)\s*\((?P<params>[^()]*)\)\s*\{\s*(?://[^\n]*\n\s*)*'
                  r'(?:return\s+)?(?:[\w.]+\.)?(?P=name)\s*\((?P<args>[^;{}]*)\)\s*;\s*\}')
 CLS = re.compile(r'^[ \t]*(?P<mods>(?:public|internal|static|partial|sealed|abstract|\s)+)class\s+(?P<cls>\w+)', re.M)
 NS = re.compile(r'^\s*namespace\s+([\w.]+)', re.M)
-OVER = {}  # computed bodies, read from tools/overrides.txt (Class.Member<TAB>body)
+LIKE = {}  # (class, member, parameters without the context) -> (static, body) of the earlier version's long forms
 VAL = {'string', 'String', 'System.String', 'int', 'Int32', 'System.Int32', 'double', 'Double', 'System.Double'}
 
 def split(s):
@@ -30,7 +32,12 @@ def body(static, ret, name, largs, sizes, over):
     h = largs[0][2] if static else 'this'
     ins = [a[2] for a in largs[(1 if static else 0):] if not a[0] and a[1] in VAL and len(a) == 3]
     outs = [a for a in largs if a[0] in ('ref', 'out') and a[1] in VAL]
-    if over: return over if over.startswith(' {') else ' => ' + over + ';'
+    if over:
+        if static:
+            c = largs[0][2]
+            over = re.sub(r'GXD\.(Session|Lock)\(\)?', lambda m: 'GX.%s(%s' % (m.group(1), c) + (')' if m.group(0).endswith(')') else ', '), over)
+            over = over.replace('Engine.Current', c + '.GetGeoGXHandle()').replace('{ ', '{ GX.O(%s); ' % c, 1)
+        return ' ' + over.replace('GXD.', 'GX.')
     def get(a, key):
         k = 'K(' + ', '.join(['"' + key + '"'] + ins) + ')'
         return 'GX.Get(%s, %s, ref %s%s)' % (h, k, a[2], ', ' + sizes[a[2]] if a[2] in sizes else '')
@@ -74,18 +81,25 @@ def scan(src, skip):
                 decl = '\t\t%s %s%s %s(%s)' % (pre[0], 'static ' if static else '', pre[-1], m.group('name'),
                         ', '.join(((a[0] + ' ') if a[0] else '') + a[1] + ' ' + a[2] for a in largs))
                 key = (ns.group(1) if ns else '', ' '.join(cm.group('mods').split()), cm.group('cls'))
-                line = decl + body(static, pre[-1], m.group('name').lstrip('@'), largs, sizes, OVER.get(key[2] + '.' + m.group('name')))
+                ps = ', '.join(((a[0] + ' ') if a[0] else '') + a[1] + ' ' + a[2] for a in (largs[1:] if static else largs))
+                line = decl + body(static, pre[-1], m.group('name').lstrip('@'), largs, sizes, LIKE.get((key[2], m.group('name'), unq(ps))))
                 groups.setdefault(key, [])
                 if line not in groups[key]: groups[key].append(line)
     return groups
 
-def main(src, out):
-    ov = os.path.join(os.path.dirname(os.path.abspath(__file__)), 'overrides.txt')
-    for l in open(ov, encoding='utf-8') if os.path.exists(ov) else []:
-        if '\t' in l: k, v = l.rstrip('\n').split('\t', 1); OVER[k] = v
+def unq(ps): return re.sub(r'\b[\w.]+\.(C[A-Z0-9_]+|IWin32Window)\b', r'\1', ps)
+
+def main(src, out, *like):
+    for f in like:
+        cls = None
+        for l in open(f, encoding='utf-8-sig'):
+            m = re.match(r'^\s*public (?:static )?partial class (\w+)', l)
+            if m: cls = m.group(1); continue
+            m = re.match(r'^\t\tpublic (static )?\S+ (@?\w+)\((.*?)\) (\{.*\})\s*$', l)
+            if m: LIKE.setdefault((cls, m.group(2), unq(m.group(3))), m.group(4))
     groups = scan(src, out)
     lines = ['// Long forms of the wrappers (the buffer size added), written by tools/longforms.py from the short forms\' calls.',
-             'using System;', 'using GeoEngine;', 'using static RenlaLio.Core.GXNetX.GX;', '']
+             'using System;', 'using System.IO;', 'using GeoEngine;', 'using static RenlaLio.Core.GXNetX.GX;', '']
     for ns in sorted({k[0] for k in groups}):
         lines.append('namespace ' + ns + '\n{')
         for k in sorted(k for k in groups if k[0] == ns):
@@ -95,4 +109,4 @@ def main(src, out):
     print(sum(len(v) for v in groups.values()), 'long forms in', len(groups), 'classes')
 
 if __name__ == '__main__':
-    main(*sys.argv[1:3])
+    main(*sys.argv[1:])
