@@ -1,6 +1,8 @@
 using System;
 using Ixritra.Desktop.GXNet;
 using RenlaLio.Core.GXNet;
+using RenlaLio.Core.Managed;
+using SWIG = Ixritra.Engine.Core.SWIG;
 
 // Starts an engine session through CGX_NET, calls a few wrappers and prints what comes back.
 // Run: dotnet build examples/EngineSession && mono examples/EngineSession/bin/Debug/net48/EngineSession.exe [file]
@@ -37,6 +39,24 @@ static class Program
 		{
 			Console.WriteLine("start without a program name: CERROR " + e.ModuleName + " " + e.Code + ": " + e.Message);
 		}
+		// 006: a database made through the SWIG bindings, committed and read back; 003: an Expected chain.
+		string gdb = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "EngineSession.gdb");
+		SWIG.IDB db = SWIG.IDB.ipCreate(gdb, "SUPER", "", SWIG.DB_MODE.DB_OPEN_SINGLE_USER, 100, 10, 10, 10, 0, 64, SWIG.BF_COMPRESS.BF_COMPRESS_NONE);
+		int line = db.hNewSymb("L1", 1, 0, 0), mag = db.hNewSymb("Mag", 2, 0, (short)SWIG.GS_TYPE.GS_DOUBLE);
+		SWIG.IVV vv = SWIG.IVV.ipCreate((short)SWIG.GS_TYPE.GS_DOUBLE, 0);
+		vv.SetE(0, 51234.5);
+		vv.SetE(1, 51236.0);
+		db.sWriteData(line, mag, vv, new SWIG.DB_FID { dStart = 0, dIncr = 1 });
+		Console.WriteLine("GDB commit status: " + db.sCommit());
+		db.Destroy();
+		db = SWIG.IDB.ipOpen(gdb, "SUPER", "", SWIG.DB_MODE.DB_OPEN_SINGLE_USER_READONLY);
+		db.sReadData(db.hFindSymb("L1", 1), db.hFindSymb("Mag", 2), vv, null);
+		double second = 0;
+		vv.GetE(1, ref second);
+		Console.WriteLine("reopened " + gdb + ": " + vv.lLength() + " values, second " + second);
+		db.Destroy();
+		var half = Expected.Try(() => 10).Map(x => x / 2);
+		Console.WriteLine("Expected 10 / 2: " + half.ResultOr(-1));
 		return 0;
 	}
 }
