@@ -1,68 +1,68 @@
-// Stand-in for the native engine core: the calls below have no engine to reach here, so they answer neutral values.
+// Stand-in for the native engine core: the calls below have no engine to reach here, so they answer neutral values (0, false, null, zero handles: no licence, rights or sign-in call answers yes); created structs are field bags.
 using System;
 using System.Runtime.InteropServices;
 
 namespace Ixritra.Engine.Core.SWIG {
 
 internal static partial class renlalio_corePINVOKE {
-  // BF_Table: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // BF_Table: neutral values.
   public static void delete_BF_Table(HandleRef a0) { Free(a0); }
   public static IntPtr new_BF_Table() => H(new Bag());
-  // COL_ANY: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // COL_ANY: neutral values.
   public static void delete_COL_ANY(HandleRef a0) { Free(a0); }
   public static IntPtr new_COL_ANY() => H(new Bag());
-  // DB_FID: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // DB_FID: neutral values.
   public static void DB_FID_dIncr_set(HandleRef a0, double a1) { Set(a0, "dIncr", a1); }
   public static double DB_FID_dStart_get(HandleRef a0) => (double)Get<double>(a0, "dStart");
   public static void DB_FID_dStart_set(HandleRef a0, double a1) { Set(a0, "dStart", a1); }
   public static void delete_DB_FID(HandleRef a0) { Free(a0); }
   public static IntPtr new_DB_FID() => H(new Bag());
-  // DB_INFO_JOIN: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // DB_INFO_JOIN: neutral values.
   public static void delete_DB_INFO_JOIN(HandleRef a0) { Free(a0); }
   public static IntPtr new_DB_INFO_JOIN() => H(new Bag());
-  // DOCUMENT_OPEN_INFO: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // DOCUMENT_OPEN_INFO: neutral values.
   public static void delete_DOCUMENT_OPEN_INFO(HandleRef a0) { Free(a0); }
   public static IntPtr new_DOCUMENT_OPEN_INFO() => H(new Bag());
-  // GS_D2AREA: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_D2AREA: neutral values.
   public static void delete_GS_D2AREA(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_D2AREA() => H(new Bag());
-  // GS_D2LINE: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_D2LINE: neutral values.
   public static void delete_GS_D2LINE(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_D2LINE() => H(new Bag());
-  // GS_D2POINT: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_D2POINT: neutral values.
   public static void delete_GS_D2POINT(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_D2POINT() => H(new Bag());
-  // GS_D3POINT: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_D3POINT: neutral values.
   public static void delete_GS_D3POINT(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_D3POINT() => H(new Bag());
-  // GS_D3VOLUME: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_D3VOLUME: neutral values.
   public static void delete_GS_D3VOLUME(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_D3VOLUME() => H(new Bag());
-  // GS_D4MATRIX: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_D4MATRIX: neutral values.
   public static void delete_GS_D4MATRIX(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_D4MATRIX() => H(new Bag());
-  // GS_L2POINT: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_L2POINT: neutral values.
   public static void delete_GS_L2POINT(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_L2POINT() => H(new Bag());
-  // GS_L3POINT: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GS_L3POINT: neutral values.
   public static void delete_GS_L3POINT(HandleRef a0) { Free(a0); }
   public static IntPtr new_GS_L3POINT() => H(new Bag());
-  // GeoStringFeatureProperties: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GeoStringFeatureProperties: neutral values.
   public static void delete_GeoStringFeatureProperties(HandleRef a0) { Free(a0); }
   public static IntPtr new_GeoStringFeatureProperties() => H(new Bag());
-  // GeoStringSectionProperties: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GeoStringSectionProperties: neutral values.
   public static void delete_GeoStringSectionProperties(HandleRef a0) { Free(a0); }
   public static IntPtr new_GeoStringSectionProperties() => H(new Bag());
-  // GeoStringShape: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GeoStringShape: neutral values.
   public static void delete_GeoStringShape(HandleRef a0) { Free(a0); }
   public static IntPtr new_GeoStringShape() => H(new Bag());
-  // GeoSurfaceProperties: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // GeoSurfaceProperties: neutral values.
   public static void delete_GeoSurfaceProperties(HandleRef a0) { Free(a0); }
   public static IntPtr new_GeoSurfaceProperties() => H(new Bag());
-  // HGD_INFO: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // HGD_INFO: neutral values.
   public static void delete_HGD_INFO(HandleRef a0) { Free(a0); }
   public static IntPtr new_HGD_INFO() => H(new Bag());
-  // IBF: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IBF: neutral values.
   public static void IBF_Destroy(HandleRef a0) { }
   public static void IBF_RequestEnlarge(HandleRef a0, long a1) { }
   public static void IBF_SetDestroy(HandleRef a0, int a1) { }
@@ -130,7 +130,7 @@ internal static partial class renlalio_corePINVOKE {
   public static long IBF_xLength(HandleRef a0) => default;
   public static long IBF_xSeek(HandleRef a0, long a1, int a2) => default;
   public static long IBF_xTell(HandleRef a0) => default;
-  // IDB: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IDB: neutral values.
   public static double IDB_GetSymbolDate(HandleRef a0, int a1) => default;
   public static double IDB_GetSymbolLineDate(HandleRef a0, int a1) => default;
   public static int IDB_GetSymbolLineFlight(HandleRef a0, int a1) => default;
@@ -174,7 +174,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IDB_sUnLockSymb(HandleRef a0, int a1) => default;
   public static short IDB_sWriteBlobBF(HandleRef a0, int a1, int a2, HandleRef a3) => default;
   public static short IDB_sWriteDataVA(HandleRef a0, int a1, int a2, HandleRef a3, HandleRef a4) => default;
-  // IGS: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IGS: neutral values.
   public static void IGS_BreakDate(double a0, ref short a1, ref short a2, ref short a3) { }
   public static void IGS_ConvertBuffer(IntPtr a0, short a1, IntPtr a2, short a3, int a4) { }
   public static double IGS_GetDoubleDummy() => default;
@@ -183,7 +183,7 @@ internal static partial class renlalio_corePINVOKE {
   public static int IGS_Size(short a0) => default;
   public static short IGS_sFindG(string a0, string a1, int a2, int a3, int a4, ref UTF8RefString a5, int a6) => default;
   public static IntPtr new_IGS() => H(new Bag());
-  // IGeoStringModel: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IGeoStringModel: neutral values.
   public static void IGeoStringModel_Destroy(HandleRef a0) { }
   public static bool IGeoStringModel_DoesFeatureExist__SWIG_0(HandleRef a0, string a1) => default;
   public static bool IGeoStringModel_DoesFeatureExist__SWIG_1(HandleRef a0, Guid a1) => default;
@@ -225,9 +225,9 @@ internal static partial class renlalio_corePINVOKE {
   public static short IGeoStringModel_sUpdateSectionProperties(HandleRef a0, Guid a1, HandleRef a2) => default;
   public static short IGeoStringModel_sWriteXML(HandleRef a0, string a1) => default;
   public static uint IGeoStringModel_ulCRC(HandleRef a0, uint a1, ref short a2) => default;
-  // IGeoSurfaceComputeIntersections: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IGeoSurfaceComputeIntersections: neutral values.
   public static void IGeoSurfaceComputeIntersections_Destroy(HandleRef a0) { }
-  // IGeoSurfaceModel: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IGeoSurfaceModel: neutral values.
   public static bool IGeoSurfaceModel_AreGeometriesEqual(HandleRef a0, Guid a1, Guid a2) => default;
   public static void IGeoSurfaceModel_Destroy(HandleRef a0) { }
   public static bool IGeoSurfaceModel_DoesItemExist(HandleRef a0, Guid a1) => default;
@@ -258,7 +258,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IGeoSurfaceModel_sSetIPJ(HandleRef a0, HandleRef a1) => default;
   public static short IGeoSurfaceModel_sSetItemProperties(HandleRef a0, Guid a1, HandleRef a2) => default;
   public static short IGeoSurfaceModel_sWriteXML(HandleRef a0, string a1, bool a2) => default;
-  // IGrid: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IGrid: neutral values.
   public static void IGrid_Destroy(HandleRef a0) { }
   public static IntPtr IGrid_GetActualPager(HandleRef a0) => default;
   public static void IGrid_ResetStatistics(HandleRef a0) { }
@@ -307,7 +307,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IGrid_sTransferPositionTo3DOrientation(HandleRef a0) => default;
   public static short IGrid_sWind(HandleRef a0, string a1, short a2, double a3, double a4, double a5, double a6, double a7, double a8, double a9, short a10, int a11, string a12) => default;
   public static short IGrid_sWriteGridInfoToTextFile(string a0, string a1) => default;
-  // IHGD: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IHGD: neutral values.
   public static void IHGD_Destroy(HandleRef a0) { }
   public static IntPtr IHGD_ipCreate(string a0) => default;
   public static IntPtr IHGD_pGetInternal(HandleRef a0) => default;
@@ -317,7 +317,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IHGD_sGetMETA(HandleRef a0, HandleRef a1) => default;
   public static short IHGD_sSetIPJ(HandleRef a0, HandleRef a1) => default;
   public static short IHGD_sSetMETA(HandleRef a0, HandleRef a1) => default;
-  // IIPJ: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IIPJ: neutral values.
   public static void IIPJ_Clear(HandleRef a0) { }
   public static void IIPJ_ClearOrientation(HandleRef a0) { }
   public static void IIPJ_Destroy(HandleRef a0) { }
@@ -395,7 +395,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IIPJ_sSet3DOrientation__SWIG_1(HandleRef a0, double a1, double a2, double a3, double a4, double a5, double a6, double a7, double a8, double a9) => default;
   public static short IIPJ_sSetGXF(HandleRef a0, string a1, string a2, string a3, string a4, string a5) => default;
   public static uint IIPJ_ulGetCRC(HandleRef a0) => default;
-  // IITR: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IITR: neutral values.
   public static void IITR_ColorEx__SWIG_0(HandleRef a0, uint[] a1, double[] a2, int a3) { }
   public static void IITR_ColorEx__SWIG_1(HandleRef a0, IntPtr a1, IntPtr a2, int a3) { }
   public static void IITR_ColorTypeEx(HandleRef a0, IntPtr a1, IntPtr a2, short a3, int a4) { }
@@ -425,7 +425,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IITR_sSetLinear(HandleRef a0, double a1, double a2, double a3) => default;
   public static short IITR_sSetLogLinear(HandleRef a0, double a1, double a2, double a3) => default;
   public static short IITR_sSetNormal(HandleRef a0, double a1, double a2, double a3, double a4) => default;
-  // IIxritraConnectSWIG: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IIxritraConnectSWIG: neutral values.
   public static bool IIxritraConnectSWIG_ApplicationIsCompliant() => default;
   public static void IIxritraConnectSWIG_AuthenticateAndNavigate(string a0) { }
   public static void IIxritraConnectSWIG_CheckForSoftwareUpdates(string a0, string a1, bool a2) { }
@@ -445,7 +445,7 @@ internal static partial class renlalio_corePINVOKE {
   public static bool IIxritraConnectSWIG_bIsSignedIn() => default;
   public static bool IIxritraConnectSWIG_bIsSiteOnline() => default;
   public static IntPtr new_IIxritraConnectSWIG() => H(new Bag());
-  // ILM: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // ILM: neutral values.
   public static bool ILM_bDevLicense() => default;
   public static bool ILM_bHaveIntrinsic(string a0, int a1) => default;
   public static bool ILM_bHaveLicenses() => default;
@@ -453,14 +453,14 @@ internal static partial class renlalio_corePINVOKE {
   public static bool ILM_bLicenseSupported() => default;
   public static bool ILM_bRefresh() => default;
   public static IntPtr new_ILM() => H(new Bag());
-  // IMG_STAT: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IMG_STAT: neutral values.
   public static void delete_IMG_STAT(HandleRef a0) { Free(a0); }
   public static IntPtr new_IMG_STAT() => H(new Bag());
-  // IOBJ: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ: neutral values.
   public static void IOBJ_Destroy(HandleRef a0) { }
   public static bool IOBJ_bSupport_GVIEW(HandleRef a0) => default;
   public static string IOBJ_pcGetName_ITEM(HandleRef a0) => default;
-  // IOBJ_GDOC: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_GDOC: neutral values.
   public static void IOBJ_GDOC_AddView_GDOC(HandleRef a0, HandleRef a1) { }
   public static void IOBJ_GDOC_Destroy(HandleRef a0) { }
   public static void IOBJ_GDOC_RemoveView_GDOC(HandleRef a0, HandleRef a1) { }
@@ -494,7 +494,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IOBJ_GDOC_sLock_GDOC(HandleRef a0) => default;
   public static short IOBJ_GDOC_sOpenDocument_GDOC(HandleRef a0, HandleRef a1, int a2, bool a3) => default;
   public static short IOBJ_GDOC_sSetNumericVoxelITR_GDOC(HandleRef a0, string a1, HandleRef a2) => default;
-  // IOBJ_GP: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_GP: neutral values.
   public static void IOBJ_GP_CloseLegacyTools_GP(HandleRef a0) { }
   public static int IOBJ_GP_CommandEnvironment(HandleRef a0) => default;
   public static void IOBJ_GP_CompleteCtrlWindow_GP(HandleRef a0, IntPtr a1, bool a2, string a3, string a4, string a5, HandleRef a6) { }
@@ -563,7 +563,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IOBJ_GP_sSetParameter_GP(HandleRef a0, string a1, string a2, string a3) => default;
   public static short IOBJ_GP_sUnLoadDocument_GP(HandleRef a0, string a1, string a2) => default;
   public static short IOBJ_GP_sWriteMRUFileList_GP(HandleRef a0, HandleRef a1) => default;
-  // IOBJ_GVIEW: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_GVIEW: neutral values.
   public static void IOBJ_GVIEW_Destroy(HandleRef a0) { }
   public static void IOBJ_GVIEW_DestroyOnClose(HandleRef a0) { }
   public static void IOBJ_GVIEW_DisableGridValueDisplay_GVIEW(HandleRef a0) { }
@@ -591,7 +591,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IOBJ_GVIEW_sDetach_GVIEW(HandleRef a0) => default;
   public static short IOBJ_GVIEW_sDiscard_GVIEW(HandleRef a0) => default;
   public static short IOBJ_GVIEW_sRunCommand_GVIEW(HandleRef a0, string a1) => default;
-  // IOBJ_ITEM: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_ITEM: neutral values.
   public static int IOBJ_ITEM_GetEvoObjectState_ITEM(HandleRef a0) => default;
   public static short IOBJ_ITEM_RemoveEvoObjectLinkage_ITEM(HandleRef a0) => default;
   public static IntPtr IOBJ_ITEM_SWIGUpcast(IntPtr a0) => a0;
@@ -612,11 +612,11 @@ internal static partial class renlalio_corePINVOKE {
   public static short IOBJ_ITEM_sGetEvoObjectRemoteInfo_ITEM(HandleRef a0, ref UTF8RefString a1, ref UTF8RefString a2, ref UTF8RefString a3, HandleRef a4) => default;
   public static short IOBJ_ITEM_sGetEvoObjectVersionRemoteInfo_ITEM(HandleRef a0, ref UTF8RefString a1, ref UTF8RefString a2, ref UTF8RefString a3, HandleRef a4) => default;
   public static short IOBJ_ITEM_sRename_ITEM(HandleRef a0, string a1, bool a2) => default;
-  // IOBJ_MSG: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_MSG: neutral values.
   public static IntPtr IOBJ_MSG_SWIGUpcast(IntPtr a0) => a0;
   public static bool IOBJ_MSG_bHandleCmdMessage_MSG(HandleRef a0, uint a1, int a2, IntPtr a3, IntPtr a4) => default;
   public static bool IOBJ_MSG_bHandleWinMessage_MSG(HandleRef a0, uint a1, HandleRef a2, HandleRef a3) => default;
-  // IOBJ_NOTIFY: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_NOTIFY: neutral values.
   public static void IOBJ_NOTIFY_AddREF(HandleRef a0, IntPtr a1, int a2) { }
   public static void IOBJ_NOTIFY_DelREF(HandleRef a0, IntPtr a1) { }
   public static void IOBJ_NOTIFY_Destroy(HandleRef a0) { }
@@ -632,17 +632,17 @@ internal static partial class renlalio_corePINVOKE {
   public static int IOBJ_NOTIFY_lCountExREF(HandleRef a0, IntPtr a1) => default;
   public static int IOBJ_NOTIFY_lCountREF(HandleRef a0) => default;
   public static int IOBJ_NOTIFY_lRegister(HandleRef a0, string a1, IntPtr a2, IntPtr a3) => default;
-  // IOBJ_OVIEW: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_OVIEW: neutral values.
   public static IntPtr IOBJ_OVIEW_SWIGUpcast(IntPtr a0) => a0;
   public static IntPtr IOBJ_OVIEW_ipNew_OVIEW__SWIG_0(HandleRef a0) => default;
   public static IntPtr IOBJ_OVIEW_ipNew_OVIEW__SWIG_1(HandleRef a0, bool a1) => default;
-  // IOBJ_SER: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IOBJ_SER: neutral values.
   public static bool IOBJ_SER_bContained_SER(HandleRef a0) => default;
   public static bool IOBJ_SER_bHasReferences_SER(HandleRef a0) => default;
   public static bool IOBJ_SER_bSupportType_SER(HandleRef a0) => default;
   public static short IOBJ_SER_sLoad_SER(HandleRef a0, int a1, IntPtr a2) => default;
   public static short IOBJ_SER_sStore_SER(HandleRef a0, int a1, IntPtr a2, bool a3) => default;
-  // IPLY: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IPLY: neutral values.
   public static void IPLY_Destroy(HandleRef a0) { }
   public static void IPLY_DummyClippedVVs(HandleRef a0, HandleRef a1, HandleRef a2, short a3) { }
   public static void IPLY_UnLoadVV(HandleRef a0, HandleRef a1, HandleRef a2) { }
@@ -673,7 +673,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IPLY_sSetIPJ(HandleRef a0, HandleRef a1) => default;
   public static short IPLY_sThin(HandleRef a0, double a1) => default;
   public static short IPLY_sWriteXML(HandleRef a0, HandleRef a1) => default;
-  // IPPLY: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IPPLY: neutral values.
   public static void IPPLY_Clear(HandleRef a0) { }
   public static void IPPLY_Destroy(HandleRef a0) { }
   public static void IPPLY_UnLoadVV(HandleRef a0, HandleRef a1, HandleRef a2, int a3) { }
@@ -698,13 +698,13 @@ internal static partial class renlalio_corePINVOKE {
   public static short IPPLY_sSaveTable(HandleRef a0, string a1) => default;
   public static short IPPLY_sSerial(HandleRef a0, HandleRef a1) => default;
   public static short IPPLY_sSetIPJ(HandleRef a0, HandleRef a1) => default;
-  // IRECTPJ: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IRECTPJ: neutral values.
   public static void IRECTPJ_Destroy(HandleRef a0) { }
   public static void IRECTPJ_SampleColors__SWIG_0(HandleRef a0, uint[] a1, int a2, double[] a3, double[] a4, uint[] a5) { }
   public static void IRECTPJ_SampleColors__SWIG_1(HandleRef a0, IntPtr a1, int a2, double[] a3, double[] a4, IntPtr a5) { }
   public static IntPtr IRECTPJ_ipCreate(HandleRef a0, HandleRef a1, short a2, int a3, int a4, double a5, double a6, double a7, double a8, ref int a9, ref int a10, ref double a11, ref double a12, ref double a13, ref double a14, uint a15) => default;
   public static short IRECTPJ_sSampleLine(HandleRef a0, int a1, double[] a2, double[] a3) => default;
-  // IREG: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IREG: neutral values.
   public static void IREG_Destroy(HandleRef a0) { }
   public static IntPtr IREG_ipCopyCreate(HandleRef a0) => default;
   public static IntPtr IREG_ipCreate() => default;
@@ -724,7 +724,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IREG_sSet(HandleRef a0, string a1, string a2) => default;
   public static short IREG_sSetdouble(HandleRef a0, string a1, double a2) => default;
   public static short IREG_sSetlong(HandleRef a0, string a1, int a2) => default;
-  // IRightsSWIG: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IRightsSWIG: neutral values.
   public static void IRightsSWIG_GetRightsTokenInfo(ref UTF8RefString a0, int a1, ref UTF8RefString a2, int a3, ref UTF8RefString a4, int a5, ref UTF8RefString a6, int a7, ref UTF8RefString a8, int a9) { }
   public static void IRightsSWIG_LogActivity(int a0, string a1, string a2, string a3) { }
   public static bool IRightsSWIG_bForceSignIn() => default;
@@ -736,10 +736,10 @@ internal static partial class renlalio_corePINVOKE {
   public static string IRightsSWIG_sGetUserAgent() => default;
   public static void delete_IRightsSWIG(HandleRef a0) { Free(a0); }
   public static IntPtr new_IRightsSWIG() => H(new Bag());
-  // ISCHEMA: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // ISCHEMA: neutral values.
   public static short ISCHEMA_sCreateData(HandleRef a0) => default;
   public static IntPtr new_ISCHEMA() => H(new Bag());
-  // IST: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IST: neutral values.
   public static void IST_AddVVData(HandleRef a0, HandleRef a1) { }
   public static void IST_Destroy(HandleRef a0) { }
   public static double IST_GetBase(HandleRef a0) => default;
@@ -769,13 +769,13 @@ internal static partial class renlalio_corePINVOKE {
   public static IntPtr IST_ipCreateExact() => default;
   public static IntPtr IST_pGetInternal(HandleRef a0) => default;
   public static void delete_IST(HandleRef a0) { Free(a0); }
-  // IServicesSWIG: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IServicesSWIG: neutral values.
   public static void IServicesSWIG_RenderServerImage(string a0, string a1, string a2, HandleRef a3, HandleRef a4, int a5, int a6, IServicesSWIG.RenderServerImageCallback a7, IntPtr a8) { }
   public static IntPtr new_IServicesSWIG() => H(new Bag());
-  // ISessionLoggerSWIG: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // ISessionLoggerSWIG: neutral values.
   public static void ISessionLoggerSWIG_LogEntry(int a0, string a1, string a2) { }
   public static IntPtr new_ISessionLoggerSWIG() => H(new Bag());
-  // ISys: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // ISys: neutral values.
   public static void ISys_BreakDate(double a0, ref short a1, ref short a2, ref short a3) { }
   public static void ISys_CreateAP(string a0, string a1, bool a2) { }
   public static void ISys_DestroyAP() { }
@@ -838,7 +838,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short ISys_sRemoveGridFile(string a0) => default;
   public static uint ISys_ulFlopsGPU() => default;
   public static IntPtr new_ISys() => H(new Bag());
-  // ITIN: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // ITIN: neutral values.
   public static void ITIN_Destroy(HandleRef a0) { }
   public static void ITIN_RangeXY(HandleRef a0, ref double a1, ref double a2, ref double a3, ref double a4) { }
   public static void ITIN_RangeZ(HandleRef a0, ref double a1, ref double a2) { }
@@ -853,7 +853,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short ITIN_sGrid(HandleRef a0, double a1, int a2, string a3) => default;
   public static short ITIN_sLocatedGrid(HandleRef a0, int a1, double a2, double a3, double a4, double a5, int a6, int a7, string a8) => default;
   public static short ITIN_sSetIPJ(HandleRef a0, HandleRef a1) => default;
-  // IVA: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IVA: neutral values.
   public static void IVA_Copy(HandleRef a0, HandleRef a1) { }
   public static void IVA_Destroy(HandleRef a0) { }
   public static void IVA_Dummy(HandleRef a0) { }
@@ -874,7 +874,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IVA_sSetRowVV(HandleRef a0, int a1, HandleRef a2) => default;
   public static short IVA_sSetRowVector(HandleRef a0, int a1, int a2, int a3, HandleRef a4) => default;
   public static short IVA_sSubtract(HandleRef a0, HandleRef a1, HandleRef a2) => default;
-  // IVOX: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IVOX: neutral values.
   public static void IVOX_Destroy(HandleRef a0) { }
   public static void IVOX_GetCellSizeString(HandleRef a0, int a1, ref UTF8RefString a2, int a3, double a4) { }
   public static Guid IVOX_GetGUID(HandleRef a0) => default;
@@ -989,7 +989,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IVOX_sWindowPPLY(HandleRef a0, HandleRef a1, short a2, double a3, double a4, string a5, bool a6) => default;
   public static short IVOX_sWindowXYZ__SWIG_0(HandleRef a0, double a1, double a2, double a3, double a4, double a5, double a6, string a7, bool a8) => default;
   public static short IVOX_sWindowXYZ__SWIG_1(HandleRef a0, double a1, double a2, double a3, double a4, double a5, double a6, string a7, bool a8, bool a9) => default;
-  // IVOXSTORE: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IVOXSTORE: neutral values.
   public static void IVOXSTORE_Destroy(HandleRef a0) { }
   public static void IVOXSTORE_SetAppendMode(HandleRef a0) { }
   public static bool IVOXSTORE_bValid(HandleRef a0) => default;
@@ -1013,7 +1013,7 @@ internal static partial class renlalio_corePINVOKE {
   public static short IVOXSTORE_sGetRange(HandleRef a0, ref double a1, ref double a2) => default;
   public static short IVOXSTORE_sOpenInReadMode(HandleRef a0) => default;
   public static short IVOXSTORE_sValidateFakeDummies(HandleRef a0, int a1, IntPtr a2) => default;
-  // IVV: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IVV: neutral values.
   public static void IVV_ConvertToF2(HandleRef a0, HandleRef a1, HandleRef a2) { }
   public static void IVV_Copy__SWIG_1(HandleRef a0, HandleRef a1, int a2, HandleRef a3, int a4, int a5) { }
   public static void IVV_Decimate(HandleRef a0, int a1) { }
@@ -1039,19 +1039,19 @@ internal static partial class renlalio_corePINVOKE {
   public static short IVV_sRemoveDummies(HandleRef a0) => default;
   public static short IVV_sResample(HandleRef a0, double a1, double a2, double a3, double a4, int a5) => default;
   public static short IVV_sSpline(HandleRef a0, HandleRef a1, HandleRef a2, int a3, double a4, double a5, double a6, double a7, short a8) => default;
-  // IWA: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IWA: neutral values.
   public static void IWA_Destroy(HandleRef a0) { }
   public static IntPtr IWA_ipCreate(string a0, short a1, short a2) => default;
   public static IntPtr IWA_pGetInternal(HandleRef a0) => default;
-  // IXml: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // IXml: neutral values.
   public static void IXml_Destroy(HandleRef a0) { }
   public static IntPtr IXml_ipCreate(string a0, bool a1) => default;
   public static IntPtr IXml_ipCreateBF(HandleRef a0, bool a1) => default;
   public static IntPtr IXml_pGetInternal(HandleRef a0) => default;
-  // ItemGUIDs: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // ItemGUIDs: neutral values.
   public static void delete_ItemGUIDs(HandleRef a0) { Free(a0); }
   public static IntPtr new_ItemGUIDs() => H(new Bag());
-  // SessionLogEntry: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // SessionLogEntry: neutral values.
   public static IntPtr SessionLogEntry_ActivityDescription_get(HandleRef a0) => StrPtr(Get<string>(a0, "ActivityDescription"));
   public static void SessionLogEntry_ActivityDescription_set(HandleRef a0, string a1) { Set(a0, "ActivityDescription", a1); }
   public static IntPtr SessionLogEntry_ActivityName_get(HandleRef a0) => StrPtr(Get<string>(a0, "ActivityName"));
@@ -1062,18 +1062,18 @@ internal static partial class renlalio_corePINVOKE {
   public static void SessionLogEntry_Type_set(HandleRef a0, int a1) { Set(a0, "Type", a1); }
   public static void delete_SessionLogEntry(HandleRef a0) { Free(a0); }
   public static IntPtr new_SessionLogEntry() => H(new Bag());
-  // VOX_GEOMETRY: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // VOX_GEOMETRY: neutral values.
   public static void delete_VOX_GEOMETRY(HandleRef a0) { Free(a0); }
   public static IntPtr new_VOX_GEOMETRY() => H(new Bag());
-  // VectorOfIGrids: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // VectorOfIGrids: neutral values.
   public static void delete_VectorOfIGrids(HandleRef a0) { Free(a0); }
-  // VectorOfIVVs: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // VectorOfIVVs: neutral values.
   public static void delete_VectorOfIVVs(HandleRef a0) { Free(a0); }
-  // VectorOfStrings: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // VectorOfStrings: neutral values.
   public static void delete_VectorOfStrings(HandleRef a0) { Free(a0); }
-  // double_vector: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // double_vector: neutral values.
   public static void delete_double_vector(HandleRef a0) { Free(a0); }
-  // utf8str_vector: neutral values (0, false, null, zero handles; no licence, rights or sign-in answers yes), except created structs, kept as field bags.
+  // utf8str_vector: neutral values.
   public static void delete_utf8str_vector(HandleRef a0) { Free(a0); }
 }
 
