@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 # Writes the long forms (buffer size added) of the wrappers from the calls their short forms make.
-# Usage: longforms.py SRC_DIR OUT_FILE [EARLIER_LONGFORMS.cs...]   (OUT_FILE itself is skipped when reading SRC_DIR)
+# Usage: longforms.py SRC_DIR OUT_FILE HELPER [EARLIER_LONGFORMS.cs...] (HELPER: GX in 002, GXD in 005)
 # A member the earlier version (001/004) already has keeps that body; a static one reaches the session of
 # the context it is given. Others read back what the engine keeps under the member's name and inputs.
 import os, re, sys
@@ -9,6 +9,7 @@ SIG = re.compile(r'(?P<pre>(?:public|internal|protected)[\w\s.<>]*?)\b(?P<name>@
                  r'(?:return\s+)?(?:[\w.]+\.)?(?P=name)\s*\((?P<args>[^;{}]*)\)\s*;\s*\}')
 CLS = re.compile(r'^[ \t]*(?P<mods>(?:public|internal|static|partial|sealed|abstract|\s)+)class\s+(?P<cls>\w+)', re.M)
 NS = re.compile(r'^\s*namespace\s+([\w.]+)', re.M)
+HAND = {'IGetLoginGUI', 'UTF16ValToSTR'}  # sign-in dialog, a value computed from the input: in Native.cs
 LIKE = {}  # (class, member, parameters without the context) -> (static, body) of the earlier version's long forms
 VAL = {'string', 'String', 'System.String', 'int', 'Int32', 'System.Int32', 'double', 'Double', 'System.Double'}
 
@@ -35,17 +36,17 @@ def body(static, ret, name, largs, sizes, over):
     if over:
         if static:
             c = largs[0][2]
-            over = re.sub(r'GXD\.(Session|Lock)\(\)?', lambda m: 'GX.%s(%s' % (m.group(1), c) + (')' if m.group(0).endswith(')') else ', '), over)
-            over = over.replace('Engine.Current', c + '.GetGeoGXHandle()').replace('{ ', '{ GX.O(%s); ' % c, 1)
-        return ' ' + over.replace('GXD.', 'GX.')
+            over = re.sub(r'GXD?\.(Session|Lock)\(\)?', lambda m: H + '.%s(%s' % (m.group(1), c) + (')' if m.group(0).endswith(')') else ', '), over)
+            over = over.replace('Engine.Current', c + '.GetGeoGXHandle()').replace('{ ', '{ %s.O(%s); ' % (H, c), 1)
+        return ' ' + re.sub(r'\bGXD?\.', H + '.', over)
     def get(a, key):
-        k = 'K(' + ', '.join(['"' + key + '"'] + ins) + ')'
-        return 'GX.Get(%s, %s, ref %s%s)' % (h, k, a[2], ', ' + sizes[a[2]] if a[2] in sizes else '')
+        k = H + '.K(' + ', '.join(['"' + key + '"'] + ins) + ')'
+        return H + '.Get(%s, %s, ref %s%s)' % (h, k, a[2], ', ' + sizes[a[2]] if a[2] in sizes else '')
     if len(outs) == 1: return ' => ' + get(outs[0], name) + ';'
     outs.sort(key=lambda a: a[2] not in sizes)
     calls = [get(a, name + '.' + a[2].lstrip('@')) + ';' for a in outs]
     if ret == 'int': calls = calls[1:] + ['return ' + calls[0]]
-    return ' { ' + ' '.join(calls or ['GX.O(%s);' % h]) + ' }'
+    return ' { ' + ' '.join(calls or [H + '.O(%s);' % h]) + ' }'
 
 def scan(src, skip):
     groups = {}
@@ -76,7 +77,7 @@ def scan(src, skip):
                     sizes.setdefault(b[2], next((sizes[c[2]] for c in strs[strs.index(b):] if c[2] in sizes), None))
                 cm = [c for c in CLS.finditer(text) if c.start() < m.start()][-1]
                 pre = m.group('pre').split()
-                if pre[-1] not in ('void', 'int'): print('written by hand:', m.group('name')); continue
+                if pre[-1] not in ('void', 'int') or m.group('name') in HAND: print('written by hand:', m.group('name')); continue
                 static = 'static' in pre
                 decl = '\t\t%s %s%s %s(%s)' % (pre[0], 'static ' if static else '', pre[-1], m.group('name'),
                         ', '.join(((a[0] + ' ') if a[0] else '') + a[1] + ' ' + a[2] for a in largs))
@@ -89,7 +90,9 @@ def scan(src, skip):
 
 def unq(ps): return re.sub(r'\b[\w.]+\.(C[A-Z0-9_]+|IWin32Window)\b', r'\1', ps)
 
-def main(src, out, *like):
+def main(src, out, helper, *like):
+    global H
+    H = helper
     for f in like:
         cls = None
         for l in open(f, encoding='utf-8-sig'):
@@ -99,7 +102,7 @@ def main(src, out, *like):
             if m: LIKE.setdefault((cls, m.group(2), unq(m.group(3))), m.group(4))
     groups = scan(src, out)
     lines = ['// Long forms of the wrappers (the buffer size added), written by tools/longforms.py from the short forms\' calls.',
-             'using System;', 'using System.IO;', 'using GeoEngine;', 'using static RenlaLio.Core.GXNetX.GX;', '']
+             'using System;', 'using System.IO;', 'using System.Windows.Forms;', 'using GeoEngine;', 'using RenlaLio.Core.GXNetX;', '']
     for ns in sorted({k[0] for k in groups}):
         lines.append('namespace ' + ns + '\n{')
         for k in sorted(k for k in groups if k[0] == ns):

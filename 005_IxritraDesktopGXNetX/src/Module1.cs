@@ -10,7 +10,7 @@ using System.Security;
 using System.Threading;
 using System.Windows.Forms;
 using f;
-using RenlaLio.Core.GXNet;
+using RenlaLio.Core.GXNetX;
 
 internal partial class Module1
 {
@@ -56,13 +56,11 @@ internal partial class Module1
 	[FixedAddressValueType]
 	internal unsafe static delegate*<void>* __onexitbegin_app_domain;
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "wcsstr", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern char* px(char* p0, char* p1);
 
-	[DllImport("", CallingConvention = CallingConvention.Cdecl, EntryPoint = "", SetLastError = true)]
-	[MethodImpl(MethodImplOptions.Unmanaged)]
+	[DllImport("ucrtbase.dll", CallingConvention = CallingConvention.Cdecl, EntryPoint = "_cexit", SetLastError = true)]
 	[SuppressUnmanagedCodeSecurity]
 	internal unsafe static extern void _cexit();
 
