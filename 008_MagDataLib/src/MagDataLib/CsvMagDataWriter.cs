@@ -75,6 +75,9 @@ namespace MagDataLib
                 valid1 = (single.mFrameId & 0x4000) != 0 ? "1" : "0";
             }
 
+            // A filtered record is written at the counter of the reading it stands for.
+            if (magArrowRecord != null && magArrowRecord.mMfamData != null)
+                magCounter = (long)magArrowRecord.mMfamData.data.index.packetIndex;
             StringBuilder line = new StringBuilder();
             line.Append(isPaired ? magCounter.ToString(ci) + (pairIndex == 0 ? ".0" : ".5") : magCounter.ToString(ci));
             line.AppendFormat(ci, ",{0:F3},{1:F8},{2:F8},{3:F3},{4:F2},{5},{6}", time, latitude, longitude, altitude, track, mag1, valid1);

@@ -417,6 +417,7 @@ namespace MagDataLib {
 					} else {
 						return -1;
 					}
+					isFirstRecord = false;
 				}
 
 				haveGps = false;

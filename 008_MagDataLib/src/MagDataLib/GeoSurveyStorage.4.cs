@@ -109,7 +109,7 @@ namespace MagDataLib
 
                     MagDataTypes.MfamInfo mfamInfo = new()
                         {
-                        mSeparateOrCombinedSensors = MagDataTypes.SeparateOrCombinedSensors.IS_UNKNOWN
+                        mSeparateOrCombinedSensors = MagDataTypes.SeparateOrCombinedSensors.UNDEFINED
                         };
                     bool firstRecInFile = true;
                     using (BinaryReader br = new(File.OpenRead(importFilePath)))
@@ -303,6 +303,7 @@ namespace MagDataLib
                                     _ = tempString[..Math.Max(0, tempString.IndexOf('\0'))];
 
                                     mfamEpoch = br0.ReadInt32();
+                                    epoch = mfamEpoch;
 
                                     if (mfamEpoch != lastMfamEpoch)
                                         {
@@ -708,9 +709,16 @@ namespace MagDataLib
                                         exitWhile = false;  // stop after the next record
                                         continue;
                                         }
-                                    buffer.CopyTo(magArray, numBytesInMagArray * SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER);
+                                    Buffer.BlockCopy(buffer, 0, magArray, numBytesInMagArray * SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER, SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER);
+                                    iMagRecord++;
                                     if (numBytesInMagArray != 0)
                                         {
+                                        if (++numBytesInMagArray == MAG_ARRAY_COUNT)
+                                            {
+                                            mMagArrayStorage.InsertMagArrayRecord(magArray, iSurveyId, datasetRowId, epoch, bytesPerMagArrayRecord, useCondensedMagArrayStructures,
+                                                numBytesInMagArray, sourceType, mfamPacketNumber);
+                                            numBytesInMagArray = 0;
+                                            }
                                         break;
                                         }
 
@@ -726,6 +734,7 @@ namespace MagDataLib
 
                                     if (mfamInfo.IsComplete())
                                         {
+                                        numBytesInMagArray++;
                                         break;
                                         }
 
@@ -800,7 +809,7 @@ namespace MagDataLib
                                                     break;
                                                 case MAGARROW_DUAL_1KHZ_SOURCE:
                                                     if (!errorHandler?.Invoke(new AppImportException(0x01000003u,
-                                                        "The import expects combined, single-sensor data, but the file contains dual-sensor data.This file cannot be imported.")) == true)
+                                                        "The import expects dual-sensor data, but the data found is combined, single-sensor data.This file cannot be imported.")) == true)
                                                         {
                                                         file.Close();
                                                         importTransaction.Rollback();
@@ -814,7 +823,7 @@ namespace MagDataLib
                                             if (packetType == ((0x0001000 << 4) | 0x17) || sourceType == MAGARROWII_2KHZ_DATA_SOURCE || sourceType == MAGARROW_COMBINED_1KHZ_SOURCE)
                                                 {
                                                 if (!errorHandler?.Invoke(new AppImportException(0x01000004u,
-                                                    "The import expects dual-sensor data, but the data found is combined, single-sensor data.This file cannot be imported.")) == true)
+                                                    "The import expects combined, single-sensor data, but the file contains dual-sensor data.This file cannot be imported.")) == true)
                                                     {
                                                     file.Close();
                                                     importTransaction.Rollback();

@@ -325,7 +325,7 @@ namespace MagDataLib
                                     MagDataTypes.IndexedMfamSpiPacketWithHeader m = MagDataTypes.IndexedMfamSpiPacketWithHeader.FromRecord(data, pos);
                                     line.AppendFormat(ci, " MFAM{0} index={1} size=0x{2:X4} frameid=0x{3:X4}", type == 0x00010017 ? "2K" : "1K",
                                         m.data.index.packetIndex, m.data.spiPacket.datasize, m.data.spiPacket.frameid);
-                                    if ((m.data.spiPacket.frameid & 4) != 0)
+                                    if ((m.data.spiPacket.frameid & 0xC004) == 4)
                                         line.AppendFormat(ci, " CONFIG rate={0} status1=0x{1:X4} spiCounter=0x{2:X4}", BitConverter.ToUInt32(data, p + 12),
                                             BitConverter.ToUInt16(data, p + 16), BitConverter.ToUInt16(data, p + 30));
                                     else
