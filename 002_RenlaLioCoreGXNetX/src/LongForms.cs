@@ -193,36 +193,36 @@ namespace RenlaLio.Core.GXNetX
 	}
 	public partial class CTPAT
 	{
-		public void IGetSolidPattern(Int32 index, ref String code, int code_size, ref String label, int label_size, ref String descr, int descr_size, ref System.Int32 color) { GX.Get(this, GX.K("IGetSolidPattern.code", index), ref code, code_size); GX.Get(this, GX.K("IGetSolidPattern.label", index), ref label, label_size); GX.Get(this, GX.K("IGetSolidPattern.descr", index), ref descr, descr_size); GX.Get(this, GX.K("IGetSolidPattern.color", index), ref color); }
+		public void IGetSolidPattern(Int32 index, ref String code, int code_size, ref String label, int label_size, ref String descr, int descr_size, ref System.Int32 color) { GX.Get(this, GX.K("SolidPattern.code", index), ref code, code_size); GX.Get(this, GX.K("SolidPattern.label", index), ref label, label_size); GX.Get(this, GX.K("SolidPattern.descr", index), ref descr, descr_size); GX.Get(this, GX.K("SolidPattern.color", index), ref color); }
 	}
 	public partial class CUSERMETA
 	{
-		public void IGetDataCreator(ref String data_creator, int data_creator_size) => GX.Get(this, GX.K("IGetDataCreator"), ref data_creator, data_creator_size);
-		public void IGetFormat(ref String format, int format_size) => GX.Get(this, GX.K("IGetFormat"), ref format, format_size);
-		public void IGetMetaCreator(ref String meta_creator, int meta_creator_size) => GX.Get(this, GX.K("IGetMetaCreator"), ref meta_creator, meta_creator_size);
-		public void IGetProject(ref String project, int project_size) => GX.Get(this, GX.K("IGetProject"), ref project, project_size);
-		public void IGetTitle(ref String title, int title_size) => GX.Get(this, GX.K("IGetTitle"), ref title, title_size);
+		public void IGetDataCreator(ref String data_creator, int data_creator_size) => GX.Get(this, "DataCreator", ref data_creator, data_creator_size);
+		public void IGetFormat(ref String format, int format_size) => GX.Get(this, "Format", ref format, format_size);
+		public void IGetMetaCreator(ref String meta_creator, int meta_creator_size) => GX.Get(this, "MetaCreator", ref meta_creator, meta_creator_size);
+		public void IGetProject(ref String project, int project_size) => GX.Get(this, "Project", ref project, project_size);
+		public void IGetTitle(ref String title, int title_size) => GX.Get(this, "Title", ref title, title_size);
 	}
 	public partial class CVA
 	{
-		public void IGetString(Int32 row, Int32 col, ref String str_val, int str_val_size) => GX.Get(this, GX.K("IGetString", row, col), ref str_val, str_val_size);
+		public void IGetString(Int32 row, Int32 col, ref String str_val, int str_val_size) => GX.Get(this, GX.K("String", row, col), ref str_val, str_val_size);
 	}
 	public partial class CVM
 	{
-		public void IGetString(Int32 element, ref String str_val, int str_val_size) => GX.Get(this, GX.K("IGetString", element), ref str_val, str_val_size);
+		public void IGetString(Int32 element, ref String str_val, int str_val_size) => GX.Get(this, GX.K("String", element), ref str_val, str_val_size);
 	}
 	public partial class CVOX
 	{
-		public void IGetCellSizeStrings(ref String loc_x, int loc_x_size, ref String loc_y, int loc_y_size, ref String loc_z, int loc_z_size, double scale_x, double scale_y, double scale_z) { GX.Get(this, GX.K("IGetCellSizeStrings.loc_x", scale_x, scale_y, scale_z), ref loc_x, loc_x_size); GX.Get(this, GX.K("IGetCellSizeStrings.loc_y", scale_x, scale_y, scale_z), ref loc_y, loc_y_size); GX.Get(this, GX.K("IGetCellSizeStrings.loc_z", scale_x, scale_y, scale_z), ref loc_z, loc_z_size); }
-		public static void IGetMultiVoxsetGUID(CGXNETCore gxNetShared, String voxel_file, ref String p_uuid_string, int p_uuid_string_size) => GX.Get(gxNetShared, GX.K("IGetMultiVoxsetGUID", voxel_file), ref p_uuid_string, p_uuid_string_size);
+		public void IGetCellSizeStrings(ref String loc_x, int loc_x_size, ref String loc_y, int loc_y_size, ref String loc_z, int loc_z_size, double scale_x, double scale_y, double scale_z) { GX.Get(this, GX.K("CellSizeStrings.loc_x", scale_x, scale_y, scale_z), ref loc_x, loc_x_size); GX.Get(this, GX.K("CellSizeStrings.loc_y", scale_x, scale_y, scale_z), ref loc_y, loc_y_size); GX.Get(this, GX.K("CellSizeStrings.loc_z", scale_x, scale_y, scale_z), ref loc_z, loc_z_size); }
+		public static void IGetMultiVoxsetGUID(CGXNETCore gxNetShared, String voxel_file, ref String p_uuid_string, int p_uuid_string_size) => GX.Get(gxNetShared, GX.K("MultiVoxsetGUID", voxel_file), ref p_uuid_string, p_uuid_string_size);
 	}
 	public partial class CVOXD
 	{
-		public void IGetName(ref String name, int name_size) => GX.Get(this, GX.K("IGetName"), ref name, name_size);
+		public void IGetName(ref String name, int name_size) => GX.Get(this, "Name", ref name, name_size);
 	}
 	public partial class CVV
 	{
-		public void IGetString(Int32 element, ref String str_val, int str_val_size) => GX.Get(this, GX.K("IGetString", element), ref str_val, str_val_size);
+		public void IGetString(Int32 element, ref String str_val, int str_val_size) => GX.Get(this, GX.K("String", element), ref str_val, str_val_size);
 	}
 	public static partial class CMULTIGRID3DUTIL
 	{

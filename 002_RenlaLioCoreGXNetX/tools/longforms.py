@@ -40,7 +40,8 @@ def body(static, ret, name, largs, sizes, over):
             over = over.replace('Engine.Current', c + '.GetGeoGXHandle()').replace('{ ', '{ %s.O(%s); ' % (H, c), 1)
         return ' ' + re.sub(r'\bGXD?\.', H + '.', over)
     def get(a, key):
-        k = H + '.K(' + ', '.join(['"' + key + '"'] + ins) + ')'
+        key = re.sub(r'^(?:Ii|I|i)?(?:Get)?(?=[A-Z])', '', key)
+        k = H + '.K(' + ', '.join(['"' + key + '"'] + ins) + ')' if ins else '"' + key + '"'
         return H + '.Get(%s, %s, ref %s%s)' % (h, k, a[2], ', ' + sizes[a[2]] if a[2] in sizes else '')
     if len(outs) == 1: return ' => ' + get(outs[0], name) + ';'
     outs.sort(key=lambda a: a[2] not in sizes)
