@@ -3,6 +3,8 @@ using Ixritra.Desktop.GXNet;
 using RenlaLio.Core.GXNet;
 using RenlaLio.Core.Managed;
 using SWIG = Ixritra.Engine.Core.SWIG;
+using GXX = RenlaLio.Core.GXNetX;
+using DX = Ixritra.Desktop.GXNetX;
 
 // Starts an engine session through CGX_NET, calls a few wrappers and prints what comes back.
 // Run: dotnet build examples/EngineSession && mono examples/EngineSession/bin/Debug/net48/EngineSession.exe [file]
@@ -57,6 +59,15 @@ static class Program
 		db.Destroy();
 		var half = Expected.Try(() => 10).Map(x => x / 2);
 		Console.WriteLine("Expected 10 / 2: " + half.ResultOr(-1));
+		// 002/005: the later wrappers are given the session's context on every static call.
+		using (var gx2 = new DX.CGX_NET("EngineSession", "EngineSession", "2.0", 0, null, 0))
+		{
+			string name = "";
+			GXX.CSTR.IFileNamePart(gx2, file, ref name, 0);
+			Console.WriteLine("GXNetX name part (context " + gx2.GetGeoGXHandle() + "): " + name);
+			DX.CPROJ.IGetName(gx2, ref name);
+			Console.WriteLine("GXNetX current project: \"" + name + "\" (none set)");
+		}
 		return 0;
 	}
 }
