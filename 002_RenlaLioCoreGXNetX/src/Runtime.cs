@@ -33,8 +33,9 @@ internal partial class Module1 {
     internal static ulong fh;
 
     internal static unsafe void* @new(ulong size) => (void*)System.Runtime.InteropServices.Marshal.AllocHGlobal((nint)size);
-    internal static bool hh() => System.AppDomain.CurrentDomain.IsDefaultAppDomain();
-    internal static bool hi() => hh();
+    // No native start-up runs in this module: both start-up paths report that they do not apply.
+    internal static bool hh() => false;
+    internal static bool hi() => false;
     internal static void hl() { }
     internal static void _app_exit_callback() { }
     internal static void _exit_callback() { }

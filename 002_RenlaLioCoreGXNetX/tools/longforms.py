@@ -10,7 +10,7 @@ SIG = re.compile(r'(?P<pre>(?:public|internal|protected)[\w\s.<>]*?)\b(?P<name>@
 CLS = re.compile(r'^[ \t]*(?P<mods>(?:public|internal|static|partial|sealed|abstract|\s)+)class\s+(?P<cls>\w+)', re.M)
 NS = re.compile(r'^\s*namespace\s+([\w.]+)', re.M)
 HAND = {'IGetLoginGUI', 'UTF16ValToSTR'}  # sign-in dialog, a value computed from the input: in Native.cs
-LIKE = {}  # (class, member, parameters without the context) -> (static, body) of the earlier version's long forms
+LIKE = {}  # (class, member, parameters without the context) -> body of the earlier version's long forms
 VAL = {'string', 'String', 'System.String', 'int', 'Int32', 'System.Int32', 'double', 'Double', 'System.Double'}
 
 def split(s):
