@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Globalization;
 using System.Text;
@@ -233,6 +234,28 @@ namespace MagDataLib
                     id, name, routeName, Slice(route, routeSize), navigation, magCount, swathRadius, option1, option2, sampleRate, geometry?.Blob);
             }
 
+            /// <summary>Changes the survey's settings and keeps its route.</summary>
+            public int UpdateSurvey(long id, string name, string navigation, int magCount, float swathRadius, float option1, float option2,
+                int sampleRate, Geometry4Points geometry)
+            {
+                return Execute("UPDATE survey SET name = @p1, navigation = @p2, magCount = @p3, swathRadius = @p4, option1 = @p5, option2 = @p6, " +
+                    "sampleRate = @p7, geometry = @p8 WHERE id = @p0", id, name, navigation, magCount, swathRadius, option1, option2, sampleRate, geometry?.Blob);
+            }
+
+            /// <summary>Every survey of the database, in the order they were added.</summary>
+            public List<SurveyAtom> GetSurveyAtoms()
+            {
+                List<SurveyAtom> atoms = new List<SurveyAtom>();
+                Cursor cursor = new Cursor(this);
+                if (cursor.QueryAll())
+                {
+                    while (cursor.MoveToNext())
+                        atoms.Add(cursor.ToAtom(mStorage));
+                }
+                cursor.Close();
+                return atoms;
+            }
+
             static object Slice(byte[] bytes, int size)
             {
                 if (bytes == null)
@@ -261,18 +284,18 @@ namespace MagDataLib
             }
 
             /// <summary>One survey as the desktop program lists and edits it.</summary>
+            /// <summary>Offsets of one sensor from the GNSS antenna, in meters.</summary>
+            public class SensorGeometry
+            {
+                public float OffsetLeft { get; set; }
+                public float OffsetForward { get; set; }
+                public float OffsetBelow { get; set; }
+            }
+
             public class SurveyAtom
             {
-                public class SensorGeometry
-                {
-                    public float OffsetLeft { get; set; }
-                    public float OffsetForward { get; set; }
-                    public float OffsetBelow { get; set; }
-                }
-
                 public long SurveyId { get; set; } = -1;
                 public string Name { get; set; } = "";
-                public string SurveyName { get { return Name; } set { Name = value; } }
                 public string Navigation { get; set; } = GeoSurvey.GPS_SURVEY;
                 public string RouteName { get; set; } = "";
                 public int CountMagnetometers { get; set; } = 1;
