@@ -183,7 +183,7 @@ namespace MagDataLib.Tests
         }
 
         [Fact]
-        public void ADualSensorFileGivenAsCombinedIsRefused()
+        public void AFileOfAnotherSensorKindIsRefused()
         {
             string input = RawFile.Survey("MA1D").Save("dual.magdata");
             var r = Run("type=MA1", "format=csv1", "input=" + input, "output=x.csv", "dbName=refused.db");
@@ -192,6 +192,10 @@ namespace MagDataLib.Tests
             using SQLiteConnection db = new SQLiteConnection("Data Source=refused.db");
             db.Open();
             Assert.Equal(0L, (long)new SQLiteCommand("SELECT COUNT(*) FROM magArray", db).ExecuteScalar());
+
+            r = Run("type=MA1D", "format=csv1", "input=" + RawFile.Survey("MA1").Save("combined.magdata"), "output=x.csv");
+            Assert.Contains("The import expects dual-sensor data, but the data found is combined, single-sensor data.", r.error);
+            Assert.False(File.Exists("x.csv"));
         }
     }
 }
