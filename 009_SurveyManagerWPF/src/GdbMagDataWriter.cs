@@ -22,7 +22,7 @@ namespace SurveyManagerWPF
         private const short DB_SYMB_CHAN = 2;
 
         private readonly string mPath;
-        private readonly string mTempPath = Path.GetTempFileName();
+        private string mTempPath;
         private StreamWriter mTempWriter;
         private CsvMagDataWriter mCsv;
         private bool mIsCartesian;
@@ -44,6 +44,7 @@ namespace SurveyManagerWPF
         public void InitChannelInfo()
         {
             mTempWriter?.Dispose();
+            mTempPath ??= Path.GetTempFileName();
             mTempWriter = new StreamWriter(mTempPath, false, new UTF8Encoding(false));
             mCsv = new CsvMagDataWriter(mTempWriter);
             mCsv.SetIsCartesian(mIsCartesian);
@@ -137,7 +138,8 @@ namespace SurveyManagerWPF
             mDb?.Destroy();
             mDb = null;
             mTempWriter?.Dispose();
-            File.Delete(mTempPath);
+            if (mTempPath != null)
+                File.Delete(mTempPath);
             mSession?.Dispose();
             mSession = null;
         }
