@@ -929,14 +929,20 @@ namespace MagDataLib
 					}
 					else if (versionToOpen > currentVersion)
 					{
-						versionErrorHandler(currentVersion, versionToOpen);
-						// call the update
-						bool j1 = this.UpdateDatabase(currentVersion, SettingsAndConfig.currentSchemaVersion);
-						if (j1 == true)
+						// The handler answers with the version to use: the one found keeps it, a
+						// later one upgrades to it, anything else refuses the open.
+						int chosen = versionErrorHandler(currentVersion, versionToOpen);
+						bool j1 = chosen == currentVersion || (chosen > currentVersion && this.UpdateDatabase(currentVersion, chosen));
+						if (j1 == false)
+						{
+							mDbConnection.Close();
+							mDbConnection = null;
+						}
+						else
 						{
 							// after updating the schema, verify the mag type before returning
 							string mTheMagType = this.GetMagType();
-							if (mTheMagType != magType)
+							if (IsSameMagType(mTheMagType, magType) == false)
 							{
 								if (typeErrorReporter(magType, mTheMagType) == false)
 								{
