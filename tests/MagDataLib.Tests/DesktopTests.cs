@@ -112,5 +112,49 @@ namespace MagDataLib.Tests
             Assert.False(Open("G864", true, 11));
             Assert.Equal(new[] { "9->10", "9->10", "9->10", "11->10" }, calls.Skip(2));
         }
+        [Fact]
+        public void SurveysAreAddedEditedListedAndEmptied()
+        {
+            GeoSurveyStorage s = Create("s.dbt");
+            long project = s.MProjectStorage.InsertProject("P1", "P1", "MFAMS");
+            Geometry4Points g = new Geometry4Points();
+            g[0, Geometry4Points.GEOMETRY_LEFT_OFFSET_INDEX] = 1.5F;
+            byte[] route = Encoding.UTF8.GetBytes("<gpx><extensions><type>Cartesian (X/Y)</type></extensions></gpx>");
+            long id = s.MSurveyStorage.InsertSurvey((int)project, "OFF1", "Line 1", "r.gpx", route, route.Length, "GPS", 2, 1.0F, 1, 1, 1000, g);
+            s.MSurveyStorage.UpdateSurvey(id, "Line 1b", "GPS", 1, 2.0F, 0, 0, 500, g);     // no new route: the stored one stays
+            Assert.True(s.IsCartesianSurvey(id));
+            Assert.Equal(1, s.GetSensorCount(id));
+            Assert.Equal(1.5F, s.GetGeometry(id)[0, Geometry4Points.GEOMETRY_LEFT_OFFSET_INDEX]);
+            Assert.Equal(0, Import(s, "MFAMS", (int)id, out int count));
+            Assert.Equal(4000, count);
+            GeoSurveyStorage.SurveyStorage.SurveyAtom atom = s.MSurveyStorage.GetSurveyAtoms().Single();
+            Assert.Equal((id, "Line 1b", "r.gpx", 1, 500, 4000L, 1.5F), (atom.SurveyId, atom.Name, atom.RouteName, atom.CountMagnetometers, atom.SampleRate,
+                atom.MagMeasurementCount, atom.Geometries[0].OffsetLeft));
+            s.MSurveyStorage.DeleteAllSurveyData(id);
+            Assert.Equal(0, s.CountMagMeasurements(id));
+            Assert.Equal("Line 1b", s.MSurveyStorage.GetSurveyAtoms().Single().Name);
+        }
+
+        [Fact]
+        public void EverySourceIsImportedWithProgress()
+        {
+            foreach (string source in new[] { "MFAMS", "MFAM", "MFAMII2KHz", "MagEx", "Falcon1K", "FalconFiltered", "G864" })
+            {
+                GeoSurveyStorage s = Create(source + ".dbt");
+                mProgress.Clear();
+                Assert.True(Import(s, source, -1, out int count) == 0, source + string.Join(",", mReported.Select(r => r.ToString("X"))));
+                Assert.Equal(source.StartsWith("MFAM") ? 4000 : 3000, count);
+                Assert.Equal(count, s.CountMagMeasurements(1));
+                Assert.Equal(source, s.GetMagType());
+                Assert.True(mProgress.Count > 10 && mProgress.Max() <= 50, source);
+                Assert.Equal(mProgress.OrderBy(p => p), mProgress);
+            }
+            Assert.Empty(mReported);
+            GeoSurveyStorage last = mOpened.Last();
+            last.NotifyMeasurementsImported(-1, "failed");
+            last.KillProgressMonitor();
+            Assert.Equal(new[] { -1, -2 }, mProgress.Skip(mProgress.Count - 2));
+            Assert.Equal("failed", last.mProgressError);
+        }
     }
 }

@@ -588,7 +588,7 @@ namespace MagDataLib
                                 case (0x0001000 << 4) | 0x19:
 
                                     MagDataTypes.MfamInfo mfamPacketInfo = new();
-                                    if (SettingsAndConfig.UseCondensedMagArrayType)
+                                    if (useCondensedMagArrayStructures == 1)
                                         {
                                         if (ImportMagArrayDataCompressed(iSurveyId, datasetRowId, projectRowId,
                                             buffer, magArray, sourceType, mfamPacketInfo, errorHandler, ref numBytesInMagArray,
