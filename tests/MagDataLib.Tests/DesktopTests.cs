@@ -156,5 +156,54 @@ namespace MagDataLib.Tests
             Assert.Equal(new[] { -1, -2 }, mProgress.Skip(mProgress.Count - 2));
             Assert.Equal("failed", last.mProgressError);
         }
+        string[] Export(GeoSurveyStorage s, long id, bool all, bool invalid, int rate = 1,
+            GeoSurveyStorage.TimeStampExports stamps = GeoSurveyStorage.TimeStampExports.ExportPpsTimestamps)
+        {
+            string path = Path.Combine(mDir, "out.csv");
+            using (StreamWriter w = new StreamWriter(path, false))
+            {
+                CsvMagDataWriter writer = new CsvMagDataWriter(w);
+                writer.SetIsCartesian(s.IsCartesianSurvey(id));
+                Assert.Equal(0, s.ExportOneAcquisition(writer, id, s.GetSensorCount(id), all, invalid, 0, 100, rate, stamps, null, e => false));
+            }
+            return File.ReadAllLines(path);
+        }
+
+        static void Navigation(GeoSurveyStorage s, string navigation)
+        {
+            s.MSurveyStorage.UpdateSurvey(1, "ACQU0", navigation, 2, 1, 1, 1, 1000, s.GetGeometry(1));
+        }
+
+        [Fact]
+        public void AcquisitionsAreExportedForEachNavigation()
+        {
+            GeoSurveyStorage s = Create("x.dbt");
+            Assert.Equal(0, Import(s, "MFAMS", -1, out _));
+            // GPS with PPS: located readings only unless all are asked for; invalid ones only when asked
+            string[] gps = Export(s, 1, false, false);
+            Assert.Equal(new[] { 1994, 2002, 3984, 4001 }, new[] { gps, Export(s, 1, false, true), Export(s, 1, true, false), Export(s, 1, true, true) }.Select(l => l.Length));
+            Assert.StartsWith("2000,43202.000,45.00199693,-75.50200427,0.013,45.00,50002000,1,1,1,1,,1,9,0.9,100", gps[1]);
+            Navigation(s, "Base Station");
+            Assert.Equal(gps, Export(s, 1, false, false));
+
+            Navigation(s, "Marked");
+            foreach (var (counter, latitude) in new[] { (2500L, 45.0), (3500L, 45.01) })
+                s.MEventStorage.InsertEvent(1, 1, (ulong)counter, 0, 0x20012, 16, BitConverter.GetBytes(latitude).Concat(BitConverter.GetBytes(-75.0)).ToArray());
+            string At3000(GeoSurveyStorage.TimeStampExports stamps, bool all = false)
+            {
+                string[] lines = Export(s, 1, all, false, 1, stamps);
+                Assert.Equal(all ? 2495 : 998, lines.Length);     // from the first mark on; past the last only when all are asked for
+                return string.Join(",", lines.Single(l => l.StartsWith("3000,")).Split(',').Take(4));
+            }
+            Assert.Equal("3000,0.000,45.00500000,-75.00000000", At3000(GeoSurveyStorage.TimeStampExports.None));
+            Assert.Equal("3000,43203.000,45.00500000,-75.00000000", At3000(GeoSurveyStorage.TimeStampExports.GpsTime));
+            Assert.Equal("3000,0.000,45.00500000,-75.00000000", At3000(GeoSurveyStorage.TimeStampExports.TabletTime, true));
+
+            Navigation(s, "GPS/No PPS");
+            s.MGpsStorage.InsertSentence(1, 1, 2300, 1700000000123, RawFile.Gga(2, 45.002, 75.502));
+            string[] noPps = Export(s, 1, false, false);
+            Assert.Equal(new[] { "Counter,Timestamp", "1004,", "Timestamp,Latitude,Longitude,Sentence" }, new[] { noPps[0], noPps[1], noPps[4001] });
+            Assert.StartsWith("1700000000123,45.00200000,-75.50200000,", noPps.Last());
+        }
     }
 }

@@ -112,15 +112,15 @@ namespace MagDataLib
                     }
                 }
 
-                /// <summary>The 40-byte raw record, or null for condensed arrays.</summary>
+                /// <summary>The 24-byte SPI packet of a 40-byte raw record (after header and index), or null for condensed arrays.</summary>
                 public byte[] RawMfamSpiPacket
                 {
                     get
                     {
                         if (mCondensed || mRecordSize != SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER)
                             return null;
-                        byte[] b = new byte[mRecordSize];
-                        Buffer.BlockCopy(mBlob, Offset, b, 0, mRecordSize);
+                        byte[] b = new byte[mRecordSize - 16];
+                        Buffer.BlockCopy(mBlob, Offset + 16, b, 0, b.Length);
                         return b;
                     }
                 }

@@ -1100,8 +1100,8 @@ namespace MagDataLib
                         sourceDevKitPacket.Write(magDataArray);
                         sourceDevKitPacket.Write(devKitBlanks);
                         ++indexDevKitPacket;
-                        // Forty 40-byte packets, each followed by 8 blank bytes, fill the
-                        // 1280-byte block (40 * 48 = 1920 would exceed it). The block is written
+                        // Forty 24-byte SPI packets, each followed by 8 blank bytes, fill the
+                        // 1280-byte block. The block is written
                         // with an 84-byte zero footer and then cleared.
                         if (indexDevKitPacket == SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER)
                         {
