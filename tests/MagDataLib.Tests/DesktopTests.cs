@@ -111,6 +111,9 @@ namespace MagDataLib.Tests
             created.MSchemaStorage.AddNextSchema(11, "newer");
             Assert.False(Open("G864", true, 11));
             Assert.Equal(new[] { "9->10", "9->10", "9->10", "11->10" }, calls.Skip(2));
+            Assert.Equal((10, 10, 10, 0), (GeoSurveyStorage.GetApplicationDefaultDatabaseSchemaVersion("MFAMS"),
+                GeoSurveyStorage.GetApplicationMaxDatabaseSchemaVersionToCreate("G864"), GeoSurveyStorage.GetApplicationMaxDatabaseSchemaVersionToOpen("MagEx"),
+                GeoSurveyStorage.GetApplicationMaxDatabaseSchemaVersionToOpen("Unknown")));
         }
         [Fact]
         public void SurveysAreAddedEditedListedAndEmptied()
@@ -204,6 +207,32 @@ namespace MagDataLib.Tests
             string[] noPps = Export(s, 1, false, false);
             Assert.Equal(new[] { "Counter,Timestamp", "1004,", "Timestamp,Latitude,Longitude,Sentence" }, new[] { noPps[0], noPps[1], noPps[4001] });
             Assert.StartsWith("1700000000123,45.00200000,-75.50200000,", noPps.Last());
+        }
+
+        [Fact]
+        public void TimeRepairAndRawExportsFollowTheStoredData()
+        {
+            GeoSurveyStorage s = Create("r.dbt");
+            Assert.Equal(0, Import(s, "MFAMS", -1, out _));
+            Assert.True(s.RepairTimeData(1));
+            long Stamped(string table) => (long)new SQLiteCommand("SELECT COUNT(*) FROM " + table + " WHERE dateValue IS NOT NULL", s.MDbConnection).ExecuteScalar();
+            Assert.Equal((6L, 3L), (Stamped("gps"), Stamped("pps")));     // GGA+RMC of seconds 2..4 and their PPS; the PPS of second 5 has no fix
+
+            s.MPpkStorage.InsertPpk(1, 1, 5, 1, new byte[] { 1, 2 });
+            s.MPpkStorage.InsertPpk(1, 1, 6, 3, new byte[] { 9 });
+            s.MPpkStorage.InsertPpk(1, 1, 7, 2, new byte[] { 3 });
+            MemoryStream ppk = new MemoryStream();
+            Assert.Equal(0, s.ExportPpk(new BinaryWriter(ppk), 1, 0, 100));
+            Assert.Equal(new byte[] { 1, 2, 3 }, ppk.ToArray());
+            Assert.Equal(GeoSurveyStorage.EXPORT_ERROR, s.ExportPpk(new BinaryWriter(ppk), 2, 0, 100));
+
+            // DevKit raw: blocks of 40 SPI packets of 24 bytes, each followed by 8 blank bytes, then an 84-byte footer
+            string raw = Path.Combine(mDir, "dev.raw");
+            Assert.Equal(0, s.ExportFirstSurveyToDevKitRaw(raw, 50, 100));
+            byte[] b = File.ReadAllBytes(raw);
+            Assert.Equal(100 * 1364, b.Length);
+            Assert.Equal((0x3800, 50001005u, 0UL, 50001044u), (BitConverter.ToUInt16(b, 0), BitConverter.ToUInt32(b, 32 + 4), BitConverter.ToUInt64(b, 24),
+                BitConverter.ToUInt32(b, 1364 + 4)));
         }
     }
 }
