@@ -151,6 +151,8 @@ namespace MagDataLib.Tests
                 Assert.Equal(source, s.GetMagType());
                 Assert.True(mProgress.Count > 10 && mProgress.Max() <= 50, source);
                 Assert.Equal(mProgress.OrderBy(p => p), mProgress);
+                string reading = Export(s, 1, false, false)[1].Split(',')[6];      // first located reading as the CSV export writes it
+                Assert.Equal(source == "G864" ? "" : source == "MagEx" || source == "FalconFiltered" ? "52000" : "50002000", reading);
             }
             Assert.Empty(mReported);
             GeoSurveyStorage last = mOpened.Last();

@@ -61,7 +61,7 @@ namespace MagDataLib
 
             string mag1 = "", valid1 = "", mag2 = "", valid2 = "";
             MagDataTypes.MagFilteredLokiDatum single = lokiDatum ?? (MagDataTypes.MagFilteredLokiDatum)magStationDatum ?? magGradDatum;
-            if ((dataType == GeoSurveyStorage.MFAM_DB_RECORD || dataType == GeoSurveyStorage.MAGARROW_2KZ_RECORD) && mfamDatum != null)
+            if ((dataType == GeoSurveyStorage.MFAM_DB_RECORD || dataType == GeoSurveyStorage.MAGARROW_2KZ_RECORD || dataType == GeoSurveyStorage.MAGFALCON_1K_DB_RECORD) && mfamDatum != null)
             {
                 MagDataTypes.MfamSpiPacket p = mfamDatum.data.spiPacket;
                 mag1 = p.mag1data.ToString(ci);
