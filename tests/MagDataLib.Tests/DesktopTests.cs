@@ -75,9 +75,9 @@ namespace MagDataLib.Tests
             return f;
         }
 
-        int Import(GeoSurveyStorage s, string source, int surveyId, out int count)
+        int Import(GeoSurveyStorage s, string source, int surveyId, out int count, string fileSource = null)
         {
-            string path = Source(source).Save(Path.Combine(mDir, source + ".magdata"));
+            string path = Source(fileSource ?? source).Save(Path.Combine(mDir, source + ".magdata"));
             return s.ImportSurveyData(new[] { path }, source, Path.Combine(mDir, "import-log.txt"), surveyId, 1000, 1, 0, 50,
                 e => { mReported.Add(e.Id); return e.Id == 0x01000009u || e.Id == 0x0100000Eu; }, out count);
         }
@@ -106,8 +106,10 @@ namespace MagDataLib.Tests
             Assert.False(Open("G864", true, -1));               // cancelled
             Assert.True(Open("G864", true, 9));                 // kept
             Assert.Equal(9, created.MSchemaStorage.getLastVersion());
-            Assert.True(Open("G864", true, 10));                // upgraded
+            new SQLiteCommand("DROP TABLE event", created.MDbConnection).ExecuteNonQuery();
+            Assert.True(Open("G864", true, 10));                // upgraded: missing tables are added
             Assert.Equal(10, created.MSchemaStorage.getLastVersion());
+            Assert.Equal(1L, new SQLiteCommand("SELECT COUNT(*) FROM sqlite_master WHERE name = 'event'", created.MDbConnection).ExecuteScalar());
             created.MSchemaStorage.AddNextSchema(11, "newer");
             Assert.False(Open("G864", true, 11));
             Assert.Equal(new[] { "9->10", "9->10", "9->10", "11->10" }, calls.Skip(2));
@@ -156,6 +158,8 @@ namespace MagDataLib.Tests
             }
             Assert.Empty(mReported);
             GeoSurveyStorage last = mOpened.Last();
+            Assert.Equal(-1, Import(last, "MagEx", -1, out _, "G864"));        // another instrument's file is refused when the handler says so
+            Assert.Equal((0x01000002u, 3000L), (mReported.Single(), last.CountMagMeasurements(1)));
             last.NotifyMeasurementsImported(-1, "failed");
             last.KillProgressMonitor();
             Assert.Equal(new[] { -1, -2 }, mProgress.Skip(mProgress.Count - 2));
