@@ -133,7 +133,7 @@ namespace MagDataLib.Tests
             Assert.Equal(0, Import(s, "MFAMS", (int)id, out int count));
             Assert.Equal(4000, count);
             GeoSurveyStorage.SurveyStorage.SurveyAtom atom = s.MSurveyStorage.GetSurveyAtoms().Single();
-            Assert.Equal((id, "Line 1b", "r.gpx", 1, 500, 4000L, 1.5F), (atom.SurveyId, atom.Name, atom.RouteName, atom.CountMagnetometers, atom.SampleRate,
+            Assert.Equal((id, "Line 1b", 1, 500, 4000L, 1.5F), (atom.SurveyId, atom.Name, atom.CountMagnetometers, atom.SampleRate,
                 atom.MagMeasurementCount, atom.Geometries[0].OffsetLeft));
             s.MSurveyStorage.DeleteAllSurveyData(id);
             Assert.Equal(0, s.CountMagMeasurements(id));
@@ -224,9 +224,9 @@ namespace MagDataLib.Tests
             long Stamped(string table) => (long)new SQLiteCommand("SELECT COUNT(*) FROM " + table + " WHERE dateValue IS NOT NULL", s.MDbConnection).ExecuteScalar();
             Assert.Equal((6L, 3L), (Stamped("gps"), Stamped("pps")));     // GGA+RMC of seconds 2..4 and their PPS; the PPS of second 5 has no fix
 
-            s.MPpkStorage.InsertPpk(1, 1, 5, 1, new byte[] { 1, 2 });
-            s.MPpkStorage.InsertPpk(1, 1, 6, 3, new byte[] { 9 });
-            s.MPpkStorage.InsertPpk(1, 1, 7, 2, new byte[] { 3 });
+            foreach (var (type, data) in new[] { (1, new byte[] { 1, 2 }), (3, new byte[] { 9 }), (2, new byte[] { 3 }) })
+                new SQLiteCommand("INSERT INTO ppk (surveyId, datasetId, type, dataLength, data) VALUES (1, 1, @t, @n, @d)", s.MDbConnection)
+                    { Parameters = { new SQLiteParameter("@t", type), new SQLiteParameter("@n", data.Length), new SQLiteParameter("@d", data) } }.ExecuteNonQuery();
             MemoryStream ppk = new MemoryStream();
             Assert.Equal(0, s.ExportPpk(new BinaryWriter(ppk), 1, 0, 100));
             Assert.Equal(new byte[] { 1, 2, 3 }, ppk.ToArray());

@@ -157,24 +157,9 @@ namespace MagDataLib
                 public static MagDataTypes.IndexedMfamSpiPacketWithHeader GetCompressedIndexedMfamSpiPacketWithHeaderFromArray(
                     byte[] array, int offset, bool swapBytes, int index)
                 {
-                    int start = offset + index * MagDataTypes.CONDENSED_MFAM_RECORD_SIZE;
-                    byte[] bytes = array;
-                    if (swapBytes)
-                    {
-                        bytes = new byte[MagDataTypes.CONDENSED_MFAM_RECORD_SIZE];
-                        Buffer.BlockCopy(array, start, bytes, 0, bytes.Length);
-                        Array.Reverse(bytes, 0, 8);
-                        for (int i = 8; i < 12; i += 2)
-                            Array.Reverse(bytes, i, 2);
-                        Array.Reverse(bytes, 12, 4);
-                        Array.Reverse(bytes, 16, 4);
-                        Array.Reverse(bytes, 20, 2);
-                        Array.Reverse(bytes, 22, 2);
-                        start = 0;
-                    }
                     MagDataTypes.IndexedMfamSpiPacketWithHeader p = new MagDataTypes.IndexedMfamSpiPacketWithHeader();
                     p.header.length = SIZEOF_INDEXED_MFAM_SPI_PACKET_WITH_HEADER;
-                    p.ReadIndexed(bytes, start);
+                    p.ReadIndexed(array, offset + index * MagDataTypes.CONDENSED_MFAM_RECORD_SIZE);
                     return p;
                 }
             }

@@ -156,10 +156,6 @@ namespace MagDataLib
 
                 public bool QueryAll() { return Query("SELECT * FROM project ORDER BY id"); }
                 public bool QueryId(string sid) { return Query("SELECT * FROM project WHERE sid = @p0 ORDER BY id", sid ?? ""); }
-
-                public string Sid { get { return Text("sid"); } }
-                public string Name { get { return Text("name"); } }
-                public string MagType { get { return Text("magType"); } }
             }
         }
 
@@ -283,7 +279,6 @@ namespace MagDataLib
                 Execute("DELETE FROM survey WHERE id = @p0", id);
             }
 
-            /// <summary>One survey as the desktop program lists and edits it.</summary>
             /// <summary>Offsets of one sensor from the GNSS antenna, in meters.</summary>
             public class SensorGeometry
             {
@@ -292,12 +287,12 @@ namespace MagDataLib
                 public float OffsetBelow { get; set; }
             }
 
+            /// <summary>One survey as the desktop program lists and edits it.</summary>
             public class SurveyAtom
             {
                 public long SurveyId { get; set; } = -1;
                 public string Name { get; set; } = "";
                 public string Navigation { get; set; } = GeoSurvey.GPS_SURVEY;
-                public string RouteName { get; set; } = "";
                 public int CountMagnetometers { get; set; } = 1;
                 public float SwathRadius { get; set; } = 1.0F;
                 public int SampleRate { get; set; } = 1000;
@@ -320,14 +315,10 @@ namespace MagDataLib
 
                 public bool QueryAll() { return Query("SELECT * FROM survey ORDER BY id"); }
                 public bool QueryId(long id) { return Query("SELECT * FROM survey WHERE id = @p0", id); }
-                public bool QueryProject(long projectId) { return Query("SELECT * FROM survey WHERE projectId = @p0 ORDER BY id", projectId); }
                 public bool QueryStringId(int projectId, string sid) { return Query("SELECT * FROM survey WHERE projectId = @p0 AND sid = @p1 ORDER BY id", projectId, sid); }
 
-                public long ProjectId { get { return Long("projectId"); } }
                 public string Sid { get { return Text("sid"); } }
                 public string Name { get { return Text("name"); } }
-                public string RouteName { get { return Text("routeName"); } }
-                public byte[] Route { get { return Blob("route"); } }
                 public string Navigation { get { return Text("navigation"); } }
                 public int MagCount { get { return (int)Long("magCount"); } }
                 public float SwathRadius { get { return (float)Double("swathRadius"); } }
@@ -342,7 +333,7 @@ namespace MagDataLib
                 {
                     SurveyAtom atom = new SurveyAtom
                     {
-                        SurveyId = RowId, Name = Name, Navigation = Navigation, RouteName = RouteName,
+                        SurveyId = RowId, Name = Name, Navigation = Navigation,
                         CountMagnetometers = MagCount, SwathRadius = SwathRadius, SampleRate = SampleRate,
                         MagMeasurementCount = storage.CountMagMeasurements(RowId), _magType = storage.GetMagType()
                     };
@@ -382,14 +373,6 @@ namespace MagDataLib
                 public Cursor(DatasetStorage table) : base(table) { }
 
                 public bool QueryForExport(long surveyId, int epoch) { return Query("SELECT * FROM dataset WHERE surveyId = @p0 AND epoch = @p1 ORDER BY id", surveyId, epoch); }
-                public bool QueryForSurvey(long surveyId) { return Query("SELECT * FROM dataset WHERE surveyId = @p0 ORDER BY id", surveyId); }
-
-                public long SurveyId { get { return Long("surveyId"); } }
-                public int Epoch { get { return (int)Long("epoch"); } }
-                public string Line { get { return Text("line"); } }
-                public string Station { get { return Text("station"); } }
-                public string Application { get { return Text("application"); } }
-                public int SampleRate { get { return (int)Long("sampleRate"); } }
             }
         }
 
@@ -417,11 +400,6 @@ namespace MagDataLib
                 return Execute("UPDATE pps SET dateValue = @p1 WHERE id = @p0", id, value);
             }
 
-            public int UpdateCounter(long id, long counter)
-            {
-                return Execute("UPDATE pps SET counter = @p1 WHERE id = @p0", id, counter);
-            }
-
             public class Cursor : StorageCursor
             {
                 public Cursor(PpsStorage table) : base(table) { }
@@ -430,7 +408,6 @@ namespace MagDataLib
 
                 public long Counter { get { return Long("counter"); } }
                 public long Dataset { get { return Long("datasetId"); } }
-                public double Offset { get { return Double("offset"); } }
             }
         }
 
@@ -446,12 +423,6 @@ namespace MagDataLib
                     return "CREATE TABLE IF NOT EXISTS ppk (id INTEGER PRIMARY KEY, surveyId INTEGER, datasetId INTEGER, counter INTEGER, " +
                         "type INTEGER, dataLength INTEGER, timestamp INTEGER, dateValue REAL, data BLOB);";
                 }
-            }
-
-            public long InsertPpk(long surveyId, long datasetId, long counter, int type, byte[] data)
-            {
-                return Insert("INSERT INTO ppk (surveyId, datasetId, counter, type, dataLength, data) VALUES (@p0, @p1, @p2, @p3, @p4, @p5)",
-                    surveyId, datasetId, counter, type, data.Length, data);
             }
 
             public class Cursor : StorageCursor
@@ -505,7 +476,6 @@ namespace MagDataLib
 
                 public long Counter { get { return Long("counter"); } }
                 public uint Code { get { return (uint)Long("code"); } }
-                public uint Severity { get { return (uint)Long("severity"); } }
                 public long Info { get { return Long("info"); } }
                 public byte[] Data { get { return Blob("data"); } }
             }

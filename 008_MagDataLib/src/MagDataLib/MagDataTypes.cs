@@ -14,7 +14,6 @@ namespace MagDataLib
         public const uint MAGSTATION_EMBEDDED_DATA_SIZE = 32;
         public const uint MAGGRAD_EMBEDDED_DATA_SIZE = 32;
         public const uint MAGFALCON_EMBEDDED_DATA_SIZE = 32;
-        public const int G864_RECORD_SIZE = 102;
         public const int CONDENSED_MFAM_RECORD_SIZE = 24;
 
         public enum SensorHz { UNDEFINED, IS_UNKNOWN, ONE_KHZ, TWO_KHZ }
@@ -57,8 +56,6 @@ namespace MagDataLib
             public ushort frameid;
             public uint mag1data;
             public uint mag2data;
-            public ushort mag1status;
-            public ushort mag2status;
         }
 
         public struct IndexedMfamSpiPacket
@@ -90,8 +87,6 @@ namespace MagDataLib
                 data.spiPacket.frameid = BitConverter.ToUInt16(bytes, offset + 10);
                 data.spiPacket.mag1data = BitConverter.ToUInt32(bytes, offset + 12);
                 data.spiPacket.mag2data = BitConverter.ToUInt32(bytes, offset + 16);
-                data.spiPacket.mag1status = BitConverter.ToUInt16(bytes, offset + 20);
-                data.spiPacket.mag2status = BitConverter.ToUInt16(bytes, offset + 22);
             }
 
             public IndexedMfamSpiPacketWithHeader Copy()
@@ -146,14 +141,12 @@ namespace MagDataLib
         {
             public ulong mTezzeretIndex;
             public ushort mFrameId;
-            public ushort mStatus;
             public double mMag1Data;
 
             protected void Read(byte[] bytes, int offset)
             {
                 mTezzeretIndex = BitConverter.ToUInt64(bytes, offset + 8);
                 mFrameId = BitConverter.ToUInt16(bytes, offset + 16);
-                mStatus = BitConverter.ToUInt16(bytes, offset + 18);
                 mMag1Data = BitConverter.ToDouble(bytes, offset + 20);
             }
 
