@@ -20,17 +20,12 @@ namespace MagDataLib.Tests
             Assert.True(point.GetGlobalPosition(back));
             Assert.Equal(45.0, back.mLatitude, 7);
             Assert.Equal(-75.5, back.mLongitude, 7);
-        }
 
-        [Fact]
-        public void SouthernPointsUseTheFalseNorthing()
-        {
-            GmUtmPoint point = new GmUtmPoint(-33.9, 18.4);
-            Assert.Equal((byte)34, point.mZone);
-            Assert.True(point.mSouth);
-            Assert.InRange(point.mNorthing, 6000000, 6300000);
-            GmGlobalPosition back = new GmGlobalPosition();
-            Assert.True(point.GetGlobalPosition(back));
+            // Southern points use the false northing.
+            GmUtmPoint south = new GmUtmPoint(-33.9, 18.4);
+            Assert.Equal(((byte)34, true), (south.mZone, south.mSouth));
+            Assert.InRange(south.mNorthing, 6000000, 6300000);
+            Assert.True(south.GetGlobalPosition(back));
             Assert.Equal(-33.9, back.mLatitude, 7);
             Assert.Equal(18.4, back.mLongitude, 7);
         }

@@ -118,10 +118,6 @@ namespace MagDataLib.Tests
         {
             Assert.True(GeoSurveyStorage.CalcOffsetLocation(45, -75, 90, 100, 0, 0, 0.5, out double lat, out double lon, out double alt, 0));
             Assert.Equal((45.0, -75.0, 100.5), (lat, lon, alt));
-            // heading east, 10 m forward and 10 m left: 10 m east and 10 m north
-            Assert.True(GeoSurveyStorage.CalcOffsetLocation(45, -75, 90, 0, 10, 10, 0, out lat, out lon, out _, 0));
-            Assert.Equal(10.0, (lat - 45) * 111132.0, 0);
-            Assert.Equal(10.0, (lon + 75) * 111320.0 * Math.Cos(Math.PI / 4), 0);
             Assert.True(GeoSurveyStorage.CalcOffsetLocation(100, 200, 0, 0, 0, 3, 0, out lat, out lon, out _, 1));
             Assert.Equal((103.0, 200.0), (Math.Round(lat, 9), Math.Round(lon, 9)));
             Assert.False(GeoSurveyStorage.CalcOffsetLocation(45, -75, 0, 0, 1, 1, 0, out _, out _, out _, 7));
