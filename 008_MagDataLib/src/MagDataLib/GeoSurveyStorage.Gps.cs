@@ -192,18 +192,13 @@ namespace MagDataLib
     /// <summary>The full fix written beside a measurement that falls exactly on a GPS counter.</summary>
     public class ExtendedGpsRecord
     {
-        public string mGgaSentence, mRmcSentence, mSourceType;
-        public double mTrack, mHdop, mAltitude, mHeightOverEllipsoid, mSpeedOverGround, mMagneticVariation;
+        public double mHdop, mAltitude, mHeightOverEllipsoid, mSpeedOverGround, mMagneticVariation;
         public int mFixQuality, mSatelliteCount, mVariationDirection, mModeIndicator;
 
         public ExtendedGpsRecord(string ggaSentence, string rmcSentence, string sourceType, double track, double hdop,
             double altitude, double heightOverEllipsoid, double speedOverGround, double magneticVariation,
             int fixQuality, int satelliteCount, int variationDirection, int modeIndicator)
         {
-            mGgaSentence = ggaSentence;
-            mRmcSentence = rmcSentence;
-            mSourceType = sourceType;
-            mTrack = track;
             mHdop = hdop;
             mAltitude = altitude;
             mHeightOverEllipsoid = heightOverEllipsoid;
