@@ -17,8 +17,7 @@ namespace RenlaLio.Core.GXNetX {
             m_iErrorCode = iCode;
         }
     }
-}
-namespace RenlaLio.Core.GXNetX {
+
     public class CREFERENCE_ERROR : System.ApplicationException {
         public CREFERENCE_ERROR() : base("Class handle has been previously deleted") { }
     }

@@ -1,4 +1,5 @@
-// Long forms of the wrappers (the buffer size added), written by tools/longforms.py from the short forms' calls.
+// Long forms of the wrappers (the buffer size added): calls into the engine with the marshalling the short forms imply,
+// static calls checking their context first (GX.O(gxNetShared)); an output the engine would compute from state not had here stays neutral.
 using System;
 using System.IO;
 using System.Windows.Forms;

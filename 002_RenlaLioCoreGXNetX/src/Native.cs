@@ -89,11 +89,11 @@ namespace RenlaLio.Core.GXNetX
 
 	public partial class CDATALINKD
 	{
-		/// <summary>A new data link on the context's session; the root name is the layer file's name.</summary>
+		/// <summary>A new data link on the context's session; the root name (read from the layer file by the engine) stays neutral.</summary>
 		public static CDATALINKD CreateArcLYRX(CGXNETCore gxNetShared, string arc_lyrx_file, string arc_srylx_file, ref string root_name, int root_name_size)
 		{
-			root_name = GX.Cut(System.IO.Path.GetFileNameWithoutExtension(arc_lyrx_file ?? ""), root_name_size);
 			GX.O(gxNetShared);
+			root_name = "";
 			int h = Engine.Create("CDATALINKD", gxNetShared);
 			Engine.Get(h).Set("arc_lyrx_file", arc_lyrx_file).Set("arc_srylx_file", arc_srylx_file);
 			return new CDATALINKD(gxNetShared, h);

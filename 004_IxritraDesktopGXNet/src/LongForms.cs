@@ -7,7 +7,7 @@ namespace Ixritra.Desktop.GXNet
 {
 	// The long forms: calls into the engine with the marshalling the short forms imply. An output the
 	// engine would compute from state not had here stays neutral ("" / 0); values kept on an object
-	// are read back under the member's name and inputs (GXD.Get) or from the symbol handle named (GX.Sym).
+	// are read back under the member's name and inputs (GXD.Get).
 	// Desktop state (project, documents) is read from this thread's session (GXD.Session). The stand-in
 	// shows no dialog: a dialog returns -1 and leaves its outputs as given; owner forms lock the parent window for the call.
 	public static partial class CARCDH
@@ -59,7 +59,7 @@ namespace Ixritra.Desktop.GXNet
 		public void IGetUnits(ref string units, int units_size, ref double conv_factor) { GXD.Get(this, "Units.units", ref units, units_size); GXD.Get(this, "Units.conv_factor", ref conv_factor); }
 		public static int IiHaveCurrent2(ref string db, int db_size) { int r = GXD.Session("DH.HaveCurrent2", ref db, db_size); return r; }
 		public int iEditClassificationTableFileGUI(string chan, ref string class_file, int class_file_size, int fill_patterns, int colors_only) { int r = GXD.Get(this, GXD.K("EditClassificationTableFileGUI", chan, fill_patterns, colors_only), ref class_file, class_file_size); return r; }
-		public static void GetMXDepositRightsInfo(ref int has_rights, ref string base_url, ref string api_version_prefix, ref string api_key, ref string user_key, ref string database_id, int database_id_size) { GXD.Session("DH.MXDepositRightsInfo.has_rights", ref has_rights); GXD.Session("DH.MXDepositRightsInfo.base_url", ref base_url, database_id_size); GXD.Session("DH.MXDepositRightsInfo.api_version_prefix", ref api_version_prefix, database_id_size); GXD.Session("DH.MXDepositRightsInfo.api_key", ref api_key, database_id_size); GXD.Session("DH.MXDepositRightsInfo.user_key", ref user_key, database_id_size); GXD.Session("DH.MXDepositRightsInfo.database_id", ref database_id, database_id_size); }
+		public static void GetMXDepositRightsInfo(ref int has_rights, ref string base_url, ref string api_version_prefix, ref string api_key, ref string user_key, ref string database_id, int database_id_size) { has_rights = 0; GXD.Session("DH.MXDepositRightsInfo.base_url", ref base_url, database_id_size); GXD.Session("DH.MXDepositRightsInfo.api_version_prefix", ref api_version_prefix, database_id_size); GXD.Session("DH.MXDepositRightsInfo.api_key", ref api_key, database_id_size); GXD.Session("DH.MXDepositRightsInfo.user_key", ref user_key, database_id_size); GXD.Session("DH.MXDepositRightsInfo.database_id", ref database_id, database_id_size); }
 		public static int GetChannelType(string channel_name, int database_type, ref string class_name, int class_name_size) { int r = GXD.Session(GXD.K("DH.ChannelType", channel_name, database_type), ref class_name, class_name_size); return r; }
 	}
 	public partial class CDOCU

@@ -1,4 +1,5 @@
-// Long forms of the wrappers (the buffer size added), written by tools/longforms.py from the short forms' calls.
+// Long forms of the wrappers (the buffer size added): calls into the engine with the marshalling the short forms imply,
+// static calls checking their context first (GXD.O(gxNetShared)); an output the engine would compute from state not had here stays neutral.
 using System;
 using System.IO;
 using System.Windows.Forms;
@@ -37,7 +38,7 @@ namespace Ixritra.Desktop.GXNetX
 		public void IGetUnits(ref string units, int units_size, ref double conv_factor) { GXD.Get(this, "Units.units", ref units, units_size); GXD.Get(this, "Units.conv_factor", ref conv_factor); }
 		public static int IiHaveCurrent2(CGXNETCore gxNetShared, ref string db, int db_size) { GXD.O(gxNetShared); int r = GXD.Session(gxNetShared, "DH.HaveCurrent2", ref db, db_size); return r; }
 		public int iEditClassificationTableFileGUI(string chan, ref string class_file, int class_file_size, int fill_patterns, int colors_only) { int r = GXD.Get(this, GXD.K("EditClassificationTableFileGUI", chan, fill_patterns, colors_only), ref class_file, class_file_size); return r; }
-		public static void GetMXDepositRightsInfo(CGXNETCore gxNetShared, ref int has_rights, ref string base_url, ref string api_version_prefix, ref string api_key, ref string user_key, ref string database_id, int database_id_size) { GXD.O(gxNetShared); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.has_rights", ref has_rights); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.base_url", ref base_url, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.api_version_prefix", ref api_version_prefix, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.api_key", ref api_key, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.user_key", ref user_key, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.database_id", ref database_id, database_id_size); }
+		public static void GetMXDepositRightsInfo(CGXNETCore gxNetShared, ref int has_rights, ref string base_url, ref string api_version_prefix, ref string api_key, ref string user_key, ref string database_id, int database_id_size) { GXD.O(gxNetShared); has_rights = 0; GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.base_url", ref base_url, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.api_version_prefix", ref api_version_prefix, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.api_key", ref api_key, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.user_key", ref user_key, database_id_size); GXD.Session(gxNetShared, "DH.MXDepositRightsInfo.database_id", ref database_id, database_id_size); }
 		public static int GetChannelType(CGXNETCore gxNetShared, string channel_name, int database_type, ref string class_name, int class_name_size) { GXD.O(gxNetShared); int r = GXD.Session(gxNetShared, GXD.K("DH.ChannelType", channel_name, database_type), ref class_name, class_name_size); return r; }
 	}
 	public partial class CDOCU

@@ -6,7 +6,7 @@
                   EngineObject.Key(name, args...) builds "Name(a,b)" keys for values stored per argument.
    Engine (static, thread-safe):
      int  Create(string kind, object context = null)    new object, returns its int handle (never 0)
-     EngineObject Get(int h)  /  T Get<T>(int h)         throws EngineError("Engine", ..., Engine.InvalidHandle) on 0/released
+     EngineObject Get(int h)                             throws EngineError("Engine", ..., Engine.InvalidHandle) on 0/released
      bool IsValid(int h)      void Release(int h)  (0 or already released: no-op)      int Count
      IntPtr Start(string program, string version, object context = null)  starts a session and publishes its handle
                               (EngineError NoProgram when program is null or empty)
@@ -14,8 +14,6 @@
      void Publish(IntPtr)     IntPtr Current (this thread's published handle, Zero if none)
      bool IsRunning(IntPtr)   EngineObject Session(IntPtr) (throws EngineError when not running)
      void Stop(IntPtr)        ends the session; clears this thread's slot if it holds it
-     void Require()           throws EngineError("Engine", "No engine session", Engine.NoSession) if this thread has none
-     void Fail(module, message, code)  throws EngineError
      bool Licensed(string what)        always false: the stand-in grants no licence, sign-in or right
      string Cut(string s, int size)    cuts s to a buffer of size chars (one kept for the terminator); null -> ""
    EngineStrings (static): the string library's helpers computed from the input (see EngineStrings.cs).
@@ -52,7 +50,7 @@ namespace GeoEngine
 	public static class Engine
 	{
 		public const string Slot = "geogx_handle";
-		public const int InvalidHandle = 1, NoSession = 2, WrongKind = 3, NoProgram = 4;
+		public const int InvalidHandle = 1, NoSession = 2, NoProgram = 4;
 		static readonly ConcurrentDictionary<int, EngineObject> sTable = new ConcurrentDictionary<int, EngineObject>();
 		static int sNext;
 
@@ -71,7 +69,6 @@ namespace GeoEngine
 			throw new EngineError("Engine", "Invalid handle " + h, InvalidHandle);
 		}
 
-		public static T Get<T>(int h) where T : EngineObject => Get(h) as T ?? throw new EngineError("Engine", "Handle " + h + " is not a " + typeof(T).Name, WrongKind);
 		public static bool IsValid(int h) => h != 0 && sTable.ContainsKey(h);
 		public static void Release(int h) => sTable.TryRemove(h, out _);
 
@@ -97,8 +94,6 @@ namespace GeoEngine
 			if (Current == h) Publish(IntPtr.Zero);
 		}
 
-		public static void Require() { if (!IsRunning(Current)) throw new EngineError("Engine", "No engine session", NoSession); }
-		public static void Fail(string module, string message, int code) => throw new EngineError(module, message, code);
 		public static bool Licensed(string what) => false;
 		public static string Cut(string s, int size) => s == null || size <= 0 ? "" : s.Length < size ? s : s.Substring(0, size - 1);
 	}

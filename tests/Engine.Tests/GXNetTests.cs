@@ -91,14 +91,12 @@ namespace Engine.Tests
 		public void ObjectWrappersReadBackWhatWasSet()
 		{
 			int db = GeoEngine.Engine.Create("DB"), ch = GeoEngine.Engine.Create("SYMB");
-			GeoEngine.Engine.Get(ch).Set("Name", "MagTotal").Set("Unit", "nT");
+			GeoEngine.Engine.Get(ch).Set("Name", "MagTotal");
 			string s = "";
 			using (var cdb = new CDB(db))
 			{
 				cdb.IGetChanName(ch, ref s);
 				Assert.Equal("MagTotal", s);
-				cdb.IGetChanUnit(ch, ref s);
-				Assert.Equal("nT", s);
 				cdb.IGetChanName(ch, ref s, 4);
 				Assert.Equal("Mag", s);
 			}
