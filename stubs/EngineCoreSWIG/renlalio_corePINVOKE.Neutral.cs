@@ -776,7 +776,6 @@ internal static partial class renlalio_corePINVOKE {
   public static void ISessionLoggerSWIG_LogEntry(int a0, string a1, string a2) { }
   public static IntPtr new_ISessionLoggerSWIG() => H(new Bag());
   // ISys: neutral values.
-  public static void ISys_BreakDate(double a0, ref short a1, ref short a2, ref short a3) { }
   public static void ISys_CreateAP(string a0, string a1, bool a2) { }
   public static void ISys_DestroyAP() { }
   public static void ISys_DestroyExternGX(IntPtr a0) { }
@@ -791,10 +790,7 @@ internal static partial class renlalio_corePINVOKE {
   public static void ISys_GetProg(ref IntPtr a0, ref IntPtr a1, ref IntPtr a2, ref IntPtr a3, ref IntPtr a4, ref IntPtr a5) { }
   public static void ISys_GetVersion(ref string a0) { }
   public static void ISys_IGetDirectory(int a0, ref string a1) { }
-  public static void ISys_IRelativeFileName(string a0, ref string a1) { }
   public static void ISys_ListDat(string a0, int a1, short a2, ref UTF8RefString a3, int a4, ref UTF8RefString a5, int a6, ref short a7) { }
-  public static double ISys_MakeDate(short a0, short a1, short a2) => default;
-  public static double ISys_MakeTime(int a0, int a1, double a2) => default;
   public static string ISys_ProductType() => default;
   public static void ISys_ProgName(int a0, string a1, int a2) { }
   public static void ISys_ProgUpdate(int a0, long a1, long a2) { }
@@ -810,7 +806,6 @@ internal static partial class renlalio_corePINVOKE {
   public static void ISys_SetTempFileTrackingMode(bool a0) { }
   public static void ISys_SetUserMetaDefault(bool a0) { }
   public static void ISys_ShowGettingStartedDialogOnNextLaunch() { }
-  public static void ISys_TempFileExt(ref UTF8RefString a0, int a1, string a2) { }
   public static void ISys_TerminateSysProc() { }
   public static void ISys_TerminateTLS() { }
   public static bool ISys_bCheckStop(int a0) => default;
@@ -823,7 +818,6 @@ internal static partial class renlalio_corePINVOKE {
   public static bool ISys_bSupportGPU() => default;
   public static bool ISys_bTempFileTrackingMode() => default;
   public static bool ISys_bTryGetTempFileFromStorage(string a0, ref string a1) => default;
-  public static double ISys_dCurrentDate() => default;
   public static IntPtr ISys_hDatLST(string a0, int a1, short a2) => default;
   public static bool ISys_isErrorToolGUIAvailable() => default;
   public static bool ISys_isExceptionalErrorGUIAvailable() => default;
@@ -832,7 +826,6 @@ internal static partial class renlalio_corePINVOKE {
   public static int ISys_lExternDebugStackEx(string a0, string a1, int a2) => default;
   public static IntPtr ISys_pAllocTempBuffer(int a0, bool a1) => default;
   public static IntPtr ISys_pCreateExternGX() => default;
-  public static short ISys_sBreakTime(double a0, ref int a1, ref short a2, ref short a3) => default;
   public static short ISys_sDecryptString(string a0, ref string a1, int a2) => default;
   public static short ISys_sEncryptString(string a0, ref string a1, int a2) => default;
   public static short ISys_sRemoveGridFile(string a0) => default;

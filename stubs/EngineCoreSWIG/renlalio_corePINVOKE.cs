@@ -85,7 +85,7 @@ internal static partial class renlalio_corePINVOKE {
   public static void VectorOfIVVs_Add(HandleRef a0, HandleRef a1) { O<List<object>>(a0).Add(a1.Handle); }
   public static void VectorOfIGrids_Add(HandleRef a0, HandleRef a1) { O<List<object>>(a0).Add(a1.Handle); }
 
-  // ISys: errors, language, translation, testing mode and file helpers.
+  // ISys: errors, language, translation, testing mode, file helpers, dates and times.
   public static void ISys_ClearErr() { lock (errors) errors.Clear(); }
   public static short ISys_sNumErrors() { lock (errors) return (short)errors.Count; }
   public static short ISys_sGetErrString(ref UTF8RefString a0, int a1, ref short a2, ref UTF8RefString a3, int a4) {
@@ -104,6 +104,23 @@ internal static partial class renlalio_corePINVOKE {
   }
   public static bool ISys_bFileExist(string a0) { return File.Exists(a0); }
   public static void ISys_IAbsoluteFileName(string a0, ref string a1) { a1 = Path.GetFullPath(a0); }
+  public static void ISys_IRelativeFileName(string a0, ref string a1) { string d = Environment.CurrentDirectory + Path.DirectorySeparatorChar; a1 = a0.StartsWith(d) ? a0.Substring(d.Length) : a0; }
+  public static void ISys_TempFileExt(ref UTF8RefString a0, int a1, string a2) { a0 = Cut(Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + "." + a2.TrimStart('.')), a1); }
+  // Dates are decimal years, times decimal hours.
+  static double Year(DateTime d) { return d.Year + (d.DayOfYear - 1) / (DateTime.IsLeapYear(d.Year) ? 366.0 : 365.0); }
+  public static double ISys_MakeDate(short a0, short a1, short a2) { return Year(new DateTime(a0, a1, a2)); }
+  public static double ISys_dCurrentDate() { return Year(DateTime.Today); }
+  public static void ISys_BreakDate(double a0, ref short a1, ref short a2, ref short a3) {
+    int y = (int)Math.Floor(a0);
+    DateTime d = new DateTime(y, 1, 1).AddDays(Math.Round((a0 - y) * (DateTime.IsLeapYear(y) ? 366 : 365)));
+    a1 = (short)d.Year; a2 = (short)d.Month; a3 = (short)d.Day;
+  }
+  public static double ISys_MakeTime(int a0, int a1, double a2) { return a0 + a1 / 60.0 + a2 / 3600.0; }
+  public static short ISys_sBreakTime(double a0, ref int a1, ref short a2, ref short a3) {
+    TimeSpan t = TimeSpan.FromHours(a0);
+    a1 = (int)Math.Floor(t.TotalHours); a2 = (short)t.Minutes; a3 = (short)t.Seconds;
+    return 0;
+  }
 
   // IVV: a typed vector of values; unset elements are dummies. Negative types hold strings.
   static double Dbl(object o) {
