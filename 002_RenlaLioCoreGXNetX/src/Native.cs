@@ -32,25 +32,8 @@ namespace RenlaLio.Core.GXNetX
 		internal static int Get(CGXNETCore c, string key, ref string v, int size) => Get(O(c), key, ref v, size);
 		internal static void Get(CHANDLE h, string key, ref int v) => v = O(h).Get(key, v);
 		internal static void Get(CHANDLE h, string key, ref double v) => v = O(h).Get(key, v);
-		internal static void Get(CGXNETCore c, string key, ref int v) => v = O(c).Get(key, v);
-		internal static void Get(CGXNETCore c, string key, ref double v) => v = O(c).Get(key, v);
 		// ... or on the object of a symbol/line handle the call names.
 		internal static void Sym(CHANDLE h, int symb, string key, ref string v, int size) { O(h); v = Cut(O(symb).Str(key), size); }
-		// The desktop state (current project, document...) is kept on the context's session.
-		internal static int Session(CGXNETCore c, string key, ref string v, int size) => Get(c, key, ref v, size);
-		internal static void Session(CGXNETCore c, string key, ref int v) => Get(c, key, ref v);
-		internal static void Session(CGXNETCore c, string key, ref double v) => Get(c, key, ref v);
-
-		/// <summary>Parents the engine's dialogs to owner for the call: the context locks now, unlocks on Dispose.</summary>
-		internal static IDisposable Lock(CGXNETCore c, System.Windows.Forms.IWin32Window owner) => new Locked(c, owner);
-
-		sealed class Locked : IDisposable
-		{
-			readonly CGXNETCore mCore;
-			readonly IntPtr mLock, mPrev;
-			internal Locked(CGXNETCore c, System.Windows.Forms.IWin32Window owner) { mCore = c; mLock = c.LockParentWindow(owner, ref mPrev); }
-			public void Dispose() => mCore.UnlockParentWindow(mLock, mPrev);
-		}
 	}
 
 	public partial class CGXNETCore
