@@ -853,10 +853,7 @@ namespace SurveyManagerWPF
 		private void OnExportToGdb(object sender, RoutedEventArgs e)
         {
             if (!SurveyManagerApp.SupportsIxritra())
-            {
-                System.Windows.Forms.MessageBox.Show("This installation does not support the Ixritra export. To run the Ixritra export, you must have Montaj or another supported Ixritra or Seequent product installed on this system.", "Confirmation", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Question);
                 return;
-            }
 
             string newDbName;
             long countMeasurements;
