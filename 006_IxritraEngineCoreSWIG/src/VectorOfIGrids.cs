@@ -40,24 +40,6 @@ public class VectorOfIGrids : IDisposable {
   public VectorOfIGrids() : this(renlalio_corePINVOKE.new_VectorOfIGrids(), true) {
   }
 
-  public int Count {
-    get {
-      return renlalio_corePINVOKE.VectorOfIGrids_size(swigCPtr);
-    }
-  }
-
-  public IGrid this[int index] {
-    get {
-      IGrid ret = new IGrid(renlalio_corePINVOKE.VectorOfIGrids_getitem(swigCPtr, index), false);
-      if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-  }
-
-  public void Add(IGrid x) {
-    renlalio_corePINVOKE.VectorOfIGrids_Add(swigCPtr, IGrid.getCPtr(x));
-  }
-
 }
 
 }

@@ -40,24 +40,6 @@ public class VectorOfIVVs : IDisposable {
   public VectorOfIVVs() : this(renlalio_corePINVOKE.new_VectorOfIVVs(), true) {
   }
 
-  public int Count {
-    get {
-      return renlalio_corePINVOKE.VectorOfIVVs_size(swigCPtr);
-    }
-  }
-
-  public IVV this[int index] {
-    get {
-      IVV ret = new IVV(renlalio_corePINVOKE.VectorOfIVVs_getitem(swigCPtr, index), false);
-      if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-  }
-
-  public void Add(IVV x) {
-    renlalio_corePINVOKE.VectorOfIVVs_Add(swigCPtr, IVV.getCPtr(x));
-  }
-
 }
 
 }

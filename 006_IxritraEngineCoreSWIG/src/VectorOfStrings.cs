@@ -40,24 +40,6 @@ public class VectorOfStrings : IDisposable {
   public VectorOfStrings() : this(renlalio_corePINVOKE.new_VectorOfStrings(), true) {
   }
 
-  public int Count {
-    get {
-      return renlalio_corePINVOKE.VectorOfStrings_size(swigCPtr);
-    }
-  }
-
-  public string this[int index] {
-    get {
-      string ret = renlalio_corePINVOKE.VectorOfStrings_getitem(swigCPtr, index);
-      if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-  }
-
-  public void Add(string x) {
-    renlalio_corePINVOKE.VectorOfStrings_Add(swigCPtr, x);
-  }
-
 }
 
 }

@@ -40,24 +40,6 @@ public class double_vector : IDisposable {
   public double_vector() : this(renlalio_corePINVOKE.new_double_vector(), true) {
   }
 
-  public int Count {
-    get {
-      return renlalio_corePINVOKE.double_vector_size(swigCPtr);
-    }
-  }
-
-  public double this[int index] {
-    get {
-      double ret = renlalio_corePINVOKE.double_vector_getitem(swigCPtr, index);
-      if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-  }
-
-  public void Add(double x) {
-    renlalio_corePINVOKE.double_vector_Add(swigCPtr, x);
-  }
-
 }
 
 }

@@ -40,24 +40,6 @@ public class utf8str_vector : IDisposable {
   public utf8str_vector() : this(renlalio_corePINVOKE.new_utf8str_vector(), true) {
   }
 
-  public int Count {
-    get {
-      return renlalio_corePINVOKE.utf8str_vector_size(swigCPtr);
-    }
-  }
-
-  public string this[int index] {
-    get {
-      string ret = renlalio_corePINVOKE.utf8str_vector_getitem(swigCPtr, index);
-      if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
-      return ret;
-    }
-  }
-
-  public void Add(string x) {
-    renlalio_corePINVOKE.utf8str_vector_Add(swigCPtr, x);
-  }
-
 }
 
 }

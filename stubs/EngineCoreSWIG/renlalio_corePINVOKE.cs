@@ -59,31 +59,11 @@ internal static partial class renlalio_corePINVOKE {
 
   // Structs and vectors: field bags and lists.
   public static double DB_FID_dIncr_get(HandleRef a0) { object v; return O<Bag>(a0).TryGetValue("dIncr", out v) ? (double)v : 1.0; }
-  static object Item(HandleRef v, int i) {
-    List<object> l = O<List<object>>(v);
-    if (i < 0 || i >= l.Count) { SWIGPendingException.Set(new ArgumentOutOfRangeException("index")); return null; }
-    return l[i];
-  }
   public static IntPtr new_double_vector() { return H(new List<object>()); }
   public static IntPtr new_utf8str_vector() { return H(new List<object>()); }
   public static IntPtr new_VectorOfStrings() { return H(new List<object>()); }
   public static IntPtr new_VectorOfIVVs() { return H(new List<object>()); }
   public static IntPtr new_VectorOfIGrids() { return H(new List<object>()); }
-  public static int double_vector_size(HandleRef a0) { return O<List<object>>(a0).Count; }
-  public static int utf8str_vector_size(HandleRef a0) { return O<List<object>>(a0).Count; }
-  public static int VectorOfStrings_size(HandleRef a0) { return O<List<object>>(a0).Count; }
-  public static int VectorOfIVVs_size(HandleRef a0) { return O<List<object>>(a0).Count; }
-  public static int VectorOfIGrids_size(HandleRef a0) { return O<List<object>>(a0).Count; }
-  public static double double_vector_getitem(HandleRef a0, int a1) { return (double)(Item(a0, a1) ?? 0.0); }
-  public static string utf8str_vector_getitem(HandleRef a0, int a1) { return (string)Item(a0, a1); }
-  public static string VectorOfStrings_getitem(HandleRef a0, int a1) { return (string)Item(a0, a1); }
-  public static IntPtr VectorOfIVVs_getitem(HandleRef a0, int a1) { return (IntPtr)(Item(a0, a1) ?? IntPtr.Zero); }
-  public static IntPtr VectorOfIGrids_getitem(HandleRef a0, int a1) { return (IntPtr)(Item(a0, a1) ?? IntPtr.Zero); }
-  public static void double_vector_Add(HandleRef a0, double a1) { O<List<object>>(a0).Add(a1); }
-  public static void utf8str_vector_Add(HandleRef a0, string a1) { O<List<object>>(a0).Add(a1); }
-  public static void VectorOfStrings_Add(HandleRef a0, string a1) { O<List<object>>(a0).Add(a1); }
-  public static void VectorOfIVVs_Add(HandleRef a0, HandleRef a1) { O<List<object>>(a0).Add(a1.Handle); }
-  public static void VectorOfIGrids_Add(HandleRef a0, HandleRef a1) { O<List<object>>(a0).Add(a1.Handle); }
 
   // ISys: errors, language, translation, testing mode, file helpers, dates and times.
   public static void ISys_ClearErr() { lock (errors) errors.Clear(); }
