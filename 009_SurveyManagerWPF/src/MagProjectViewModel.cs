@@ -13,7 +13,6 @@ namespace SurveyManagerWPF
         private GeoSurveyStorage mSurveyStorage = new GeoSurveyStorage();
         private MagSurveyViewModel mSurveyViewModel;
         private string mMagType;
-        private string mDatabaseName;
 
         public MagProjectViewModel()
         {
@@ -29,7 +28,7 @@ namespace SurveyManagerWPF
 
         public string DatabaseName
         {
-            get { return mDatabaseName; }
+            get { return mSurveyStorage.DatabaseName; }
         }
 
         public string MagType
@@ -55,7 +54,7 @@ namespace SurveyManagerWPF
             var storage = new GeoSurveyStorage();
             if (!storage.OpenDatabase(path, magType, true, SettingsAndConfig.currentSchemaVersion, typeErrorReporter, versionErrorHandler))
                 return false;
-            Use(storage, path);
+            Use(storage);
             return true;
         }
 
@@ -67,7 +66,7 @@ namespace SurveyManagerWPF
             var storage = new GeoSurveyStorage();
             if (!storage.CreateDatabase(path))
                 return false;
-            Use(storage, path);
+            Use(storage);
             return true;
         }
 
@@ -112,11 +111,10 @@ namespace SurveyManagerWPF
             return points;
         }
 
-        private void Use(GeoSurveyStorage storage, string path)
+        private void Use(GeoSurveyStorage storage)
         {
             mSurveyStorage.MDbConnection?.Close();
             mSurveyStorage = storage;
-            mDatabaseName = path;
             Refresh();
             mSurveyViewModel.AtomsCollection.Refill();
         }

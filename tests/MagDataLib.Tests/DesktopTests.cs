@@ -101,6 +101,7 @@ namespace MagDataLib.Tests
             Assert.False(Open("MFAMS", false, 0));
             Assert.True(Open("MFAMS", true, 0));
             Assert.Equal(new[] { "MFAMS/G864", "MFAMS/G864" }, calls);
+            Assert.Equal(path, mOpened[mOpened.Count - 1].DatabaseName);   // the settings page reopens it by this name
 
             created.MSchemaStorage.AddNextSchema(9, "older");
             Assert.False(Open("G864", true, -1));               // cancelled

@@ -908,6 +908,7 @@ namespace MagDataLib
 				mDbConnection = new SQLiteConnection(string.Format(CultureInfo.InvariantCulture,
 					"Data Source={0};Version=3", databaseName));
 				mDbConnection.Open();
+				mDatabaseName = databaseName;
 				if (checkVersion)
 				{
 					int currentVersion = mSchemaStorage.getLastVersion();
@@ -975,6 +976,7 @@ namespace MagDataLib
 			mDbConnection = new SQLiteConnection(string.Format(CultureInfo.InvariantCulture,
 				"Data Source={0};Version=3", databaseName));
 			mDbConnection.Open();
+			mDatabaseName = databaseName;
 			// create tables
 			CreateTables();
 			return true;
