@@ -155,7 +155,9 @@ namespace MagDataLib
         /// <summary>
         /// Aligns the survey's GPS sentences on the PPS counters: each sentence gets the counter of
         /// the last PPS at or before its reception counter, if that PPS is less than one second
-        /// (dataRate / decimationRate counts) older. A PPS not later than the one before it is
+        /// older. One second is what the instrument's counter advances in a second: the
+        /// acquisition rate (dataRate) for the G864 and the filtered Falcon, 1000 for the others
+        /// (a 2 kHz MagArrow packet holds two readings). A PPS not later than the one before it is
         /// dropped and reported as a repair (0x0100000E); PPS spacing off whole seconds by more than
         /// 1% is reported (0x0100000D) and fails when the handler says so; a survey without PPS is
         /// reported as 0x01000009.
@@ -163,7 +165,8 @@ namespace MagDataLib
         public bool SetPpsTimes(string magType, int surveyId, uint dataRate, uint decimationRate,
             Func<AppImportException, bool> errorHandler, StreamWriter log)
         {
-            long second = Math.Max(1, dataRate / Math.Max(1u, decimationRate));
+            long second = InstrumentFamily(magType) == G864_DATA_SOURCE || magType == MAGFALCON_FILTERED_DATA_SOURCE
+                ? Math.Max(1, dataRate) : 1000;
             Dictionary<long, List<long>> ppsByDataset = new Dictionary<long, List<long>>();
             PpsStorage.Cursor ppsCursor = MakePpsCursor();
             ppsCursor.QueryForSurvey((uint)surveyId);
