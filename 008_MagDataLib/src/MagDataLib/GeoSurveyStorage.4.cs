@@ -256,6 +256,12 @@ namespace MagDataLib
                                 }
                             if (!exitWhile)
                                 {
+                                if (numBytesInMagArray > 0)			// keep the valid readings of the partly filled mag array
+                                    {
+                                    mMagArrayStorage.InsertMagArrayRecord(magArray, iSurveyId, datasetRowId, epoch, bytesPerMagArrayRecord,
+                                        useCondensedMagArrayStructures, numBytesInMagArray, sourceType, mfamPacketNumber);
+                                    numBytesInMagArray = 0;
+                                    }
                                 break;
                                 }
 
