@@ -178,9 +178,8 @@ namespace MagDataLib
                                 gdbWriter.Create(count, (sampleRate == 1));
                                 gdbWriter.Open();
                                 gdbWriter.SetupExportChannels(countSensors, (int)count, magType);
-                                // Rate 1 and rate 1000 both export every sample. Rates not listed
-                                // fall through to commit with no data written.
-                                if ((sampleRate == 1) || (sampleRate == 1000))
+                                // Rates 1, 1000 and 2000 export every sample, as the CSV export does.
+                                if ((sampleRate == 1) || (sampleRate == 1000) || (sampleRate == 2000))
                                 {
                                     ExportSurvey(gdbWriter, sid, countSensors, !exportOnlyWithLocations,
                                         exportInvalidRecords, startReportPercent, endReportPercent, magType, isCombinedMag, geometry);
@@ -1044,11 +1043,12 @@ namespace MagDataLib
                 {
                     var datasetId = magDataCursor.DatasetId;
                     // A new dataset discards a partly filled packet so that it never mixes data
-                    // from two datasets. The writer is not moved back to the start here.
+                    // from two datasets.
                     if (DatasetId != datasetId && indexDevKitPacket > 0)
                     {
                         InitDevKitArray(devKitPacketArray);
                         indexDevKitPacket = 0;
+                        sourceDevKitPacket.Seek(0, System.IO.SeekOrigin.Begin);
                     }
 
                     ++count;
