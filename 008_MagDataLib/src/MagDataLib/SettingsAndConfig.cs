@@ -14,7 +14,7 @@ namespace MagDataLib
 
         public static bool EnablePpkUi = false;
         public static bool EnableBaseStationSurveys = false;
-        public static bool EnableMagArrowRoverSurveys = true;
+        public static bool EnableMagArrowRoverSurveys = false;
         public static bool EnableMagExRoverSurveys = false;
         public static bool EnableMagEx100HzSurveys = false;
         public static bool EnableMagEx1000HzSurveys = false;
