@@ -99,6 +99,10 @@ namespace SurveyManagerWPF
                                                                            50, 100, sampleRate, geometry,
                                                                            writer);
                 }
+                else
+                {
+                    ProjectViewModel.MSurveyStorage.KillProgressMonitor();
+                }
                 return 0;
             });
         }

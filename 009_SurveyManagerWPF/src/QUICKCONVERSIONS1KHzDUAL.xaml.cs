@@ -85,6 +85,10 @@ namespace SurveyManagerWPF
                     // Export reports from 50 to 100 percent, which continues the import's 0 to 50.
                     SurveyManagerApp.ProjectViewModel.MSurveyStorage.ExportFirstSurveyToGdb(newDbName, exportOnlyWithLocations, exportInvalidRecords, 50, 100, sampleRate, geometry, ixritraMagDataWriter);                     
                 }                
+                else
+                {
+                    SurveyManagerApp.ProjectViewModel.MSurveyStorage.KillProgressMonitor();
+                }
                 return 0;
             });
         }

@@ -88,8 +88,8 @@ namespace SurveyManagerWPF
         /// <summary>
         /// Same flow as the CSV path, but the source type is fixed to "MFAMS" instead of
         /// mSourceType, and the export goes through a GdbMagDataWriter on newDbName. This method
-        /// always returns 0, whatever was imported, and it never stops the progress monitor when
-        /// nothing was imported. The start and end report percentages are not read here.
+        /// always returns 0, whatever was imported. The start and end report percentages are not
+        /// read here.
         /// </summary>
         private async Task<int> ConvertMfamFileToGdb(
             /* i */ string[] inputFileNames,
@@ -134,6 +134,10 @@ namespace SurveyManagerWPF
                         geometry,
                         writer
                     );
+                }
+                else
+                {
+                    SurveyManagerApp.ProjectViewModel.MSurveyStorage.KillProgressMonitor();
                 }
                 return 0;
             });
