@@ -75,10 +75,10 @@ namespace MagDataLib.Tests
             return f;
         }
 
-        int Import(GeoSurveyStorage s, string source, int surveyId, out int count, string fileSource = null)
+        int Import(GeoSurveyStorage s, string source, int surveyId, out int count, string fileSource = null, uint rate = 1000)
         {
             string path = Source(fileSource ?? source).Save(Path.Combine(mDir, source + ".magdata"));
-            return s.ImportSurveyData(new[] { path }, source, Path.Combine(mDir, "import-log.txt"), surveyId, 1000, 1, 0, 50,
+            return s.ImportSurveyData(new[] { path }, source, Path.Combine(mDir, "import-log.txt"), surveyId, rate, 1000 / rate, 0, 50,
                 e => { mReported.Add(e.Id); return e.Id == 0x01000009u || e.Id == 0x0100000Eu; }, out count);
         }
 
@@ -148,7 +148,8 @@ namespace MagDataLib.Tests
             {
                 GeoSurveyStorage s = Create(source + ".dbt");
                 mProgress.Clear();
-                Assert.True(Import(s, source, -1, out int count) == 0, source + string.Join(",", mReported.Select(r => r.ToString("X"))));
+                uint rate = source == "MFAMII2KHz" ? 2000u : source == "MagEx" ? 10u : 1000u;     // the acquisition rates ProjectMain passes
+                Assert.True(Import(s, source, -1, out int count, null, rate) == 0, source + string.Join(",", mReported.Select(r => r.ToString("X"))));
                 Assert.Equal(source.StartsWith("MFAM") ? 4000 : 3000, count);
                 Assert.Equal(count, s.CountMagMeasurements(1));
                 Assert.Equal(source, s.GetMagType());
@@ -240,6 +241,15 @@ namespace MagDataLib.Tests
             Assert.Equal(100 * 1364, b.Length);
             Assert.Equal((0x3800, 50001005u, 0UL, 50001044u), (BitConverter.ToUInt16(b, 0), BitConverter.ToUInt32(b, 32 + 4), BitConverter.ToUInt64(b, 24),
                 BitConverter.ToUInt32(b, 1364 + 4)));
+
+            // an instrument restart: 1010 readings, a new header, 1000 more; the partly filled block is dropped at the change
+            RawFile restart = new RawFile().Header("MFAMS");
+            for (ulong i = 1; i <= 2010; i++)
+                (i == 1011 ? restart.Header("MFAMS", 8) : restart).Mfam(i, false, 0x4000, 50000000 + (uint)i, 0);
+            GeoSurveyStorage two = Create("two.dbt");
+            two.ImportSurveyData(new[] { restart.Save(Path.Combine(mDir, "two.magdata")) }, "MFAMS", Path.Combine(mDir, "two.txt"), -1, 1000, 1, 0, 50, e => true, out _);
+            Assert.Equal(0, two.ExportFirstSurveyToDevKitRaw(raw, 50, 100));
+            Assert.Equal(50 * 1364, new FileInfo(raw).Length);
         }
     }
 }

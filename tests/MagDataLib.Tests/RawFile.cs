@@ -110,6 +110,12 @@ namespace MagDataLib.Tests
             return f;
         }
 
+        public RawFile Cut(int count)
+        {
+            mBytes.RemoveRange(mBytes.Count - count, count);
+            return this;
+        }
+
         public string Save(string path)
         {
             File.WriteAllBytes(path, mBytes.ToArray());

@@ -68,9 +68,9 @@ namespace MagDataLib.Tests
         public void ImportStoresEveryReadingAcrossFullArrays()
         {
             RawFile f = new RawFile().Header("MFAMS").Config(4, false, 0x10, 12);
-            for (ulong i = 5; i < 12004; i++)
+            for (ulong i = 5; i < 12005; i++)
                 f.Mfam(i, false, 0x4000, (uint)i, 0);
-            Assert.Equal(0, Import(f, "MFAMS"));
+            Assert.Equal(0, Import(f.Cut(10), "MFAMS"));       // the last packet is cut short
             Assert.Equal(12000, mStorage.CountMagMeasurements(1));
             GeoSurveyStorage.MagArrayStorage.Cursor c = mStorage.MakeMagArrayCursor("MFAMS");
             Assert.True(c.QueryForExport(1));
