@@ -146,29 +146,12 @@ namespace MagDataLib
                             catch (IOException)
                                 {
                                 // Received exception reading a file. This may well be OK. We save the data we have and move on, as if the file were closed correctly.
-                                if (numBytesInMagArray > 0)			// save what we have in mag array; there is some left over (there will always be some left over)
-                                    {
-                                    mMagArrayStorage.InsertMagArrayRecord(magArray, iSurveyId, datasetRowId,
-                                        epoch, bytesPerMagArrayRecord, useCondensedMagArrayStructures,
-                                        numBytesInMagArray, sourceType, mfamPacketNumber);
-                                    numBytesInMagArray = 0;
-
-                                    }
-
                                 exitWhile = false;
                                 break;
                                 }
 
                             if (br.BaseStream.Position == br.BaseStream.Length)
                                 {
-
-                                if (numBytesInMagArray > 0)			// save what we have in mag array; there is some left over (there will always be some left over)
-                                    {
-                                    mMagArrayStorage.InsertMagArrayRecord(magArray, iSurveyId, datasetRowId, epoch, bytesPerMagArrayRecord, 
-                                        useCondensedMagArrayStructures, numBytesInMagArray, sourceType, mfamPacketNumber);
-                                    numBytesInMagArray = 0;
-                                    }
-
                                 // not a problem. (!!) the number of successfully read bytes is not going to necessarily coincides with file size since the last record seems to be invalid or incomplete
 
                                 exitWhile = false;
@@ -256,12 +239,6 @@ namespace MagDataLib
                                 }
                             if (!exitWhile)
                                 {
-                                if (numBytesInMagArray > 0)			// keep the valid readings of the partly filled mag array
-                                    {
-                                    mMagArrayStorage.InsertMagArrayRecord(magArray, iSurveyId, datasetRowId, epoch, bytesPerMagArrayRecord,
-                                        useCondensedMagArrayStructures, numBytesInMagArray, sourceType, mfamPacketNumber);
-                                    numBytesInMagArray = 0;
-                                    }
                                 break;
                                 }
 
@@ -919,6 +896,12 @@ namespace MagDataLib
                                     break;
                                 }
                             }		// while (true)
+
+                        if (numBytesInMagArray > 0)			// save what we have in mag array, however the file ended; there is some left over (there will always be some left over)
+                            {
+                            mMagArrayStorage.InsertMagArrayRecord(magArray, iSurveyId, datasetRowId, epoch, bytesPerMagArrayRecord,
+                                useCondensedMagArrayStructures, numBytesInMagArray, sourceType, mfamPacketNumber);
+                            }
                         }
 
                     file.WriteLine("End file " + importFilePath);
