@@ -73,10 +73,10 @@ namespace Ixritra.Engine.Core.Managed
                                                             [MarshalAs(UnmanagedType.Bool)]bool confirm);
 
         /// <summary>
-        /// Uses the ANSI entry point with Ansi marshalling, so the struct strings and buffers are
-        /// ANSI even though the struct is declared Auto.
+        /// Uses the wide entry point with Unicode marshalling, so the struct strings and buffers are
+        /// wide, matching the Auto struct declaration.
         /// </summary>
-        [DllImport("credui.dll", EntryPoint = "CredUIPromptForCredentials", CharSet = CharSet.Ansi)]
+        [DllImport("credui.dll", EntryPoint = "CredUIPromptForCredentialsW", CharSet = CharSet.Unicode)]
         private static extern CredUIReturnCodes CredUIPromptForCredentials(ref CREDUI_INFO creditUR,
                                                 String targetName, IntPtr reserved1, Int32 iError,
                                                 StringBuilder userName, Int32 maxUserName,
