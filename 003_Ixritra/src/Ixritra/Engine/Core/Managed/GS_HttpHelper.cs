@@ -127,8 +127,8 @@ namespace Ixritra.Engine.Core.Managed
             if (!string.IsNullOrEmpty(request))
                 uri = String.Format("{0}/{1}", m_url, request);
 
-            // Repeat up to 2 times
-            while (!ok && trys < 2)
+            // Repeat up to 3 times
+            while (!ok && trys < 3)
             {
                 trys++;
                 try
@@ -215,7 +215,7 @@ namespace Ixritra.Engine.Core.Managed
                             uri = r.ResponseUri.AbsoluteUri;
                             if (trys == 1) // Assume default credentials the first time, even if its a UI environment 
                                 ProxyHelper.Credentials = CredentialCache.DefaultNetworkCredentials; 
-                            else if (!silent)
+                            else if (trys == 2 && !silent)
                             {
                                 string username = String.Empty;
                                 string password = String.Empty;
@@ -251,7 +251,7 @@ namespace Ixritra.Engine.Core.Managed
                 }
             }
 
-            return true;
+            return ok;
         }
 
         /// <summary>
