@@ -65,10 +65,12 @@ namespace Ixritra.Engine.Core.Managed
                 }
                 while (Directory.Exists(path) || File.Exists(path));
 
-                // The folder is created next to the ZIP file and is never removed or used again in
-                // this method.
+                // The folder is created next to the ZIP file and is removed again once the archive
+                // has been written.
                 Directory.CreateDirectory(path);//create this temp directory
 
+                try
+                {
                 // FileMode.Create truncates any existing archive of the same name before the new
                 // entries are written.
                 using (var zipFileStream = new FileStream(zipFileName, FileMode.Create))
@@ -100,6 +102,11 @@ namespace Ixritra.Engine.Core.Managed
                             archive.CreateEntryFromFile(dirOrFileToZip, Path.GetFileName(dirOrFileToZip));
                         }
                     }
+                }
+                }
+                finally
+                {
+                    Directory.Delete(path);
                 }
 
             }
