@@ -1,4 +1,5 @@
 using System;
+using System.Xml;
 using System.Xml.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
@@ -36,10 +37,10 @@ namespace Ixritra.Exceptions
 					// Each frame drops its first 6 characters (the leading "   at " of .NET stack
 					// traces) and is trimmed. Frames shorter than 6 characters become empty.
 					if (!omitStackTrace && exception.StackTrace != null) result.Add(new XElement("StackTrace", from frame in exception.StackTrace.Split('\n') let e = new { original = frame, prettierFrame = frame.Substring(Math.Min(6, frame.Length)).Trim() } select new XElement("Frame", e.prettierFrame)));
-					// Keys and values are stripped of disallowed characters. A key that still is
-					// not a valid XML name, such as an empty one or one starting with a digit,
+					// Keys and values are stripped of disallowed characters, and keys are encoded as
+					// valid XML names. An empty key still
 					// makes XElement throw.
-					if (exception.Data.Count > 0) result.Add(new XElement("Data", from entry in exception.Data.Cast<System.Collections.DictionaryEntry>() let e = new { entry = entry, key = RemoveTroublesomeCharacters(entry.Key.ToString()) } let e2 = new { p=e, value = entry.Value == null ? "null" : RemoveTroublesomeCharacters(e.entry.Value.ToString()) } select new XElement(e2.p.key, e2.value)));
+					if (exception.Data.Count > 0) result.Add(new XElement("Data", from entry in exception.Data.Cast<System.Collections.DictionaryEntry>() let e = new { entry = entry, key = XmlConvert.EncodeLocalName(RemoveTroublesomeCharacters(entry.Key.ToString())) } let e2 = new { p=e, value = entry.Value == null ? "null" : RemoveTroublesomeCharacters(e.entry.Value.ToString()) } select new XElement(e2.p.key, e2.value)));
 					// Inner exceptions nest recursively, using the same omitStackTrace setting.
 					if (exception.InnerException != null) result.Add(new ExceptionXElement(exception.InnerException, omitStackTrace)); 
 					return result; })())
