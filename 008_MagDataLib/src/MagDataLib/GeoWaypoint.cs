@@ -162,6 +162,7 @@ namespace MagDataLib
             mNorthing = utm.mNorthing;
             mEasting = utm.mEasting;
             mZone = utm.mZone;
+            mUtmZone = utm.mZone;
 
         }
 
@@ -187,6 +188,7 @@ namespace MagDataLib
             mNorthing = utm.mNorthing;
             mEasting = utm.mEasting;
             mZone = utm.mZone;
+            mUtmZone = utm.mZone;
             PriorSegmentMeasured = false;
         }
         public GeoWaypoint(GmCoordinateConverter cc)
@@ -206,6 +208,7 @@ namespace MagDataLib
             mNorthing = utm.mNorthing;
             mEasting = utm.mEasting;
             mZone = utm.mZone;
+            mUtmZone = utm.mZone;
             PriorSegmentMeasured = false;
         }
 
