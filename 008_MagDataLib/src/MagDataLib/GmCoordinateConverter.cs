@@ -31,13 +31,13 @@ namespace MagDataLib
         // array of radii and flatnesses use defined datums
         public double[] DatumEqRad = { 6378137.0, // WGS-84
                                 6378137.0, // GRS-80
-                                6378137.0, // Clarke-1880
-                                6378136.0 }; // Bessel-1841
+                                6378249.145, // Clarke-1880
+                                6377397.155 }; // Bessel-1841
 
         public double[] DatumFlat = {298.257223563, // WGS-84
                              298.2572236, // GRS-80
-                             298.2572215, // Clarke-1880
-                             298.257839303 }; //Bessel-1841
+                             293.465, // Clarke-1880
+                             299.1528128 }; //Bessel-1841
 
         public readonly double k0 = 0.9996;  // scale on central meridian
 
