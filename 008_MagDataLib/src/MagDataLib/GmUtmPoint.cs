@@ -106,10 +106,12 @@ namespace MagDataLib
                 else
                 {
                     deltaE = mEasting - that.mEasting;
-                    // When the points are on opposite sides of the equator, the two northings are
-                    // added together. Moving from a point to the other hemisphere must therefore
+                    // When the points are on opposite sides of the equator, the southern northing
+                    // has its 10,000 km false northing removed before the difference is taken.
+                    // Moving from a point to the other hemisphere must therefore
                     // still produce a correct gap.
-                    deltaN = mNorthing + that.mNorthing;
+                    deltaN = (mSouth ? mNorthing - 10000000.0 : mNorthing)
+                        - (that.mSouth ? that.mNorthing - 10000000.0 : that.mNorthing);
                 }
                 dist = Math.Sqrt(deltaE * deltaE + deltaN * deltaN);
             }
