@@ -55,12 +55,12 @@ namespace com.pritarix.parsers.gpx
         public override void EnterExtensionsElement([NotNull] GpxParser.ExtensionsElementContext context)
         {
 
-            // Each extensions element overwrites the flag, so the last one walked decides
-            // IsCartesian. A later element without the marker clears an earlier true.
+            // Any extensions element with the marker sets the flag. A later element
+            // without the marker leaves an earlier true in place.
             IParseTree tree2 = context;
             GpxExtensionListener listener2 = new GpxExtensionListener();
             new Antlr4.Runtime.Tree.ParseTreeWalker().Walk(listener2, tree2);
-            this.mIsCartesian = listener2.mIsCartesian;
+            this.mIsCartesian = this.mIsCartesian || listener2.mIsCartesian;
 
         }
 
