@@ -10,11 +10,12 @@ namespace SurveyManagerWPF
     {
        
         /// <summary>
-        /// The constructor never calls InitializeComponent, so the XAML content and button handler
-        /// are not loaded.
+        /// The constructor calls InitializeComponent, so the XAML content and button handler
+        /// are loaded.
         /// </summary>
         public AuthenticatingMessageWindow()
         {
+            InitializeComponent();
         }
 
 
