@@ -230,6 +230,7 @@ namespace SurveyManagerWPF
                                                             return false;
                                                         }
                                                         ));
+                                                        importTask.ContinueWith(t => { if (t.IsFaulted) progress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
 
                                                         // ShowDialog blocks here until the progress dialog
                                                         // closes, while the conversion keeps running on a
@@ -238,10 +239,24 @@ namespace SurveyManagerWPF
                                                         // when the work ends.
                                                         progress.ShowDialog();
                                                         int exportProcessStatusCode = progress.progressCounter;
+                                                        Exception conversionError = null;
+                                                        try
+                                                        {
+                                                            await importTask;
+                                                        }
+                                                        catch (Exception ex)
+                                                        {
+                                                            conversionError = ex;
+                                                        }
                                                         // A counter of -1 is taken to mean the export
-                                                        // finished. Any other value, including a run where
-                                                        // nothing was imported, is reported as zero records.
-                                                        if (exportProcessStatusCode == -1)
+                                                        // finished. Apart from a failed run, any other value,
+                                                        // including a run where nothing was imported, is
+                                                        // reported as zero records.
+                                                        if (conversionError != null)
+                                                        {
+                                                            MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                                                        }
+                                                        else if (exportProcessStatusCode == -1)
                                                         {
                                                             //export is completed
                                                             var notifyUserCompletion = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
@@ -394,13 +409,35 @@ namespace SurveyManagerWPF
                                                             return false;
                                                         }
                                                         ));
+                    importTask.ContinueWith(t => { if (t.IsFaulted) progress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
 
                     // This blocks until the progress dialog closes, with the conversion running on
                     // a worker thread.
                     progress.ShowDialog();
 
-                    // The completion message is shown whether or not any records were imported.
-                    var notifyUserCompletion = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
+                    Exception conversionError = null;
+                    try
+                    {
+                        await importTask;
+                    }
+                    catch (Exception ex)
+                    {
+                        conversionError = ex;
+                    }
+
+                    // A counter of -2 means nothing was imported, so no records were exported.
+                    if (conversionError != null)
+                    {
+                        MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                    }
+                    else if (progress.progressCounter == -2)
+                    {
+                        var notifyUserOfProblem = MessageBox.Show(Application.Current.MainWindow, "Zero records exported!", "Warning");
+                    }
+                    else
+                    {
+                        var notifyUserCompletion = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
+                    }
                     //detach the progress monitor to stop it receiving events when finished
                     SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent -= new EventHandler<GeoSurveyStorage.ProgressEventArgs>(progress.HandleProgressEvent);
                 }
