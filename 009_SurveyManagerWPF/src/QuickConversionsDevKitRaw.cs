@@ -76,11 +76,19 @@ namespace SurveyManagerWPF
 							return false;
 						}
 					);
+					task.ContinueWith ( t => { if ( t.IsFaulted ) progressDialog.Close (); }, TaskScheduler.FromCurrentSynchronizationContext () );
 					// The modal ShowDialog blocks here while the task runs; the "Export complete"
-					// message then shows even when nothing was imported.
+					// message then shows only when a survey was imported.
 					progressDialog.ShowDialog ();
-					await task;
-					MessageBox.Show ( Application.Current.MainWindow, "Export complete", "Completion" );
+					try {
+						if ( await task > 0 ) {
+							MessageBox.Show ( Application.Current.MainWindow, "Export complete", "Completion" );
+						} else {
+							MessageBox.Show ( Application.Current.MainWindow, "Zero records exported!", "Warning" );
+						}
+					} catch ( Exception ex ) {
+						MessageBox.Show ( Application.Current.MainWindow, "Error converting data: " + ex.Message, "Error" );
+					}
 					SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent -= progressDialog.HandleProgressEvent;
 				}
 			}
