@@ -367,6 +367,7 @@ namespace SurveyManagerWPF
                     if (SurveyManagerApp.ProjectViewModel.SurveyViewModel.InsertSurvey((int)SurveyManagerApp.ProjectViewModel.ProjectRowId, uniqueOfflineFileId, surveyNameTextBox.Text.Trim(), RouteFileNameTextBox.Text, mRouteAsBytes, routeSizeInBytes, NavigationComboBox.Text, newSurvey.CountMagnetometers, newSurvey.SwathRadius, 1, 1, (uint)newSurvey.SampleRate, MagProjectViewModel.ToGeometry4Points(newSurvey.Geometries)) < 0)
                     {
                         MessageBox.Show("Unable to add the survey to the project.  Did you choose a name that was already used by another survey?");
+                        return;
                     }
 
                     // Clearing both flags before going back means the Navigating handler sees
@@ -488,15 +489,15 @@ namespace SurveyManagerWPF
         {
             string what_they_did = ((sender as ComboBox).SelectedItem).ToString();
             var thenew_multisensor_index = (sender as ComboBox).SelectedIndex;
-            // The sensor level is derived from the list position, not from the value shown. MFAM's
-            // only entry, 2, sits at index 0, so it maps to level 1 and is special-cased below to
-            // show two tabs.
+            // The sensor level is derived from the list position, not from the value shown. The
+            // only entry of MFAM and MagGrad, 2, sits at index 0, so it maps to level 1 and is
+            // special-cased below to show two tabs.
             int thenew_multisensor_level = thenew_multisensor_index + 1;
 
             switch (thenew_multisensor_level)
             {
                 case 1:
-                    if (SurveyManagerApp.ProjectViewModel.MagType == "MFAM")
+                    if (SurveyManagerApp.ProjectViewModel.MagType == "MFAM" || SurveyManagerApp.ProjectViewModel.MagType == "MagGrad")
                     {
                         AdjustGeometryUiToSensorCount(2);
                     }
