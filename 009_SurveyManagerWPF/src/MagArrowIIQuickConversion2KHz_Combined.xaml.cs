@@ -225,10 +225,9 @@ namespace SurveyManagerWPF
                             geometry[1, 2] = Geometry4Points.MAGARROW_DEFAULT_DOWN_OFFSET;
                         }
 
-                        // This task is started and not awaited. The modal progress dialog below
-                        // blocks this handler until progress events close it, while the import and
-                        // export run on worker threads.
-                        Task.Run(() =>
+                        // The modal progress dialog below blocks this handler until progress events,
+                        // or a failed task, close it, while the import and export run on worker threads.
+                        var importTask = Task.Run(() =>
                         {
                             return ConvertMfamFileToCsv(paths, newDbName, errorFileName, newFileName, exportOnlyWithLocations, exportInvalid,
                                                         sampleRate,
@@ -247,14 +246,28 @@ namespace SurveyManagerWPF
 
                         });
 
+                        importTask.ContinueWith(t => { if (t.IsFaulted) filterProgress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                         // Blocks here until the progress dialog closes. The counter checks after
                         // it depend on the values the dialog was left with.
                         filterProgress.ShowDialog();
+                        Exception conversionError = null;
+                        try
+                        {
+                            await importTask;
+                        }
+                        catch (Exception ex)
+                        {
+                            conversionError = ex;
+                        }
 
 
                         // A counter of -2 is shown as a zero-record warning. Import errors have
                         // already been reported through the error handler.
-                        if (filterProgress.progressCounter == -2)
+                        if (conversionError != null)
+                        {
+                            MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                        }
+                        else if (filterProgress.progressCounter == -2)
                         {
                             // error, it already showed a dialog box.
                             MessageBox.Show(Application.Current.MainWindow, "Zero records exported!",
@@ -395,9 +408,8 @@ namespace SurveyManagerWPF
                         }
 
 
-                        // Started without awaiting. The progress dialog below keeps this handler
-                        // waiting until it closes.
-                        Task.Run(() =>
+                        // The progress dialog below keeps this handler waiting until it closes.
+                        var importTask = Task.Run(() =>
                         {
                             return ConvertMfamFileToGdb(paths, newDbName, errorFileName, 0, 100, exportOnlyWithLocations, exportInvalid,
                                                         sampleRate,
@@ -412,12 +424,33 @@ namespace SurveyManagerWPF
                                                         });
                         });
 
+                        importTask.ContinueWith(t => { if (t.IsFaulted) filterProgress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                         filterProgress.ShowDialog();
+                        Exception conversionError = null;
+                        try
+                        {
+                            await importTask;
+                        }
+                        catch (Exception ex)
+                        {
+                            conversionError = ex;
+                        }
 
-                        // The completion message appears whenever the progress dialog closes,
-                        // whatever the progress counter holds.
-                        MessageBox.Show(Application.Current.MainWindow, "Export complete",
-                                                        "Completion");
+                        // A counter of -2 means nothing was imported, so no records were exported.
+                        if (conversionError != null)
+                        {
+                            MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                        }
+                        else if (filterProgress.progressCounter == -2)
+                        {
+                            MessageBox.Show(Application.Current.MainWindow, "Zero records exported!",
+                                                "Warning");
+                        }
+                        else
+                        {
+                            MessageBox.Show(Application.Current.MainWindow, "Export complete",
+                                                            "Completion");
+                        }
 
                         // Detaches the handler from the long-lived storage object so later runs do
                         // not feed this dialog.

@@ -264,9 +264,22 @@ namespace SurveyManagerWPF
                         // dialog is fed by the progress event subscribed above. The order matters:
                         // the task is started before the modal dialog opens, and it is only
                         // awaited after the dialog closes.
+                        importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                         progressDialog.ShowDialog();
-						await importTask;
-						if (failingErrorsFound)
+                        Exception conversionError = null;
+                        try
+                        {
+                            await importTask;
+                        }
+                        catch (Exception ex)
+                        {
+                            conversionError = ex;
+                        }
+                        if (conversionError != null)
+                        {
+                            System.Windows.MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                        }
+						else if (failingErrorsFound)
 						{
 							// The interpolated string contains no placeholders, so the format call
 							// leaves it unchanged.
@@ -303,9 +316,7 @@ namespace SurveyManagerWPF
                             }
                         }
                         // This removes a newly created delegate for the same target and method,
-                        // which delegate equality treats as the one added above. It is only
-                        // reached when the await finishes normally, so an exception from the task
-                        // leaves the handler attached.
+                        // which delegate equality treats as the one added above.
                         SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent -= new EventHandler<ProgressEventArgs>(progressDialog.HandleProgressEvent);
                     }
                 }
@@ -406,9 +417,22 @@ namespace SurveyManagerWPF
                                 return false;
                             }
                         );
+                        importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                         progressDialog.ShowDialog();
-                        await importTask;
-                        if (failingErrorsFound)
+                        Exception conversionError = null;
+                        try
+                        {
+                            await importTask;
+                        }
+                        catch (Exception ex)
+                        {
+                            conversionError = ex;
+                        }
+                        if (conversionError != null)
+                        {
+                            System.Windows.MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                        }
+                        else if (failingErrorsFound)
 						{
 							var mes = string.Format(System.Globalization.CultureInfo.InvariantCulture, "Data import to temporary database failed; see import log file \"{0}\"", errorFileName);
 							System.Windows.MessageBox.Show(Application.Current.MainWindow, mes, "Error");
@@ -553,9 +577,22 @@ namespace SurveyManagerWPF
                                 return false;
                             }
                         );
+                        importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                         progressDialog.ShowDialog();
-                        await importTask;
-						if (failingErrorsFound)
+                        Exception conversionError = null;
+                        try
+                        {
+                            await importTask;
+                        }
+                        catch (Exception ex)
+                        {
+                            conversionError = ex;
+                        }
+                        if (conversionError != null)
+                        {
+                            System.Windows.MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
+                        }
+						else if (failingErrorsFound)
 						{
 							var mes = string.Format(System.Globalization.CultureInfo.InvariantCulture, "Data import to temporary database failed; see import log file \"{0}\"", errorFileName);
 							System.Windows.MessageBox.Show(Application.Current.MainWindow, mes, "Error");
