@@ -272,7 +272,7 @@ namespace SurveyManagerWPF
                     }
 
                     // get meta values to pass to SurveyImport
-                    Task.Run(() => ImportSurveyData(paths, magType, errorFileName, (int)atom.SurveyId, (uint)atom.SampleRate, decimationRate, 0, 100,
+                    var importTask = Task.Run(() => ImportSurveyData(paths, magType, errorFileName, (int)atom.SurveyId, (uint)atom.SampleRate, decimationRate, 0, 100,
                         importException => // lambda handler matches Func<AppImportException, bool>
                         {
                             // Empty files and repaired data count as notices: returning true lets
@@ -291,11 +291,14 @@ namespace SurveyManagerWPF
                         },	// Error handler
                         out int count));
 
+                    importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                     // This returns when the progress dialog is closed. The outcome is reported
                     // from the flags the error handler set during the import.
                     progressDialog.ShowDialog();
 
-                    if (failingErrorsFound)
+                    if (importTask.IsFaulted)
+                        _ = MessageBox.Show(Application.Current.MainWindow, "Error importing data: " + importTask.Exception.InnerException.Message, "Error");
+                    else if (failingErrorsFound)
                     {
                         var msg = string.Format(System.Globalization.CultureInfo.InvariantCulture,
                             "Import failed. See import log file \"{0}\"", errorFileName);
@@ -1032,7 +1035,7 @@ namespace SurveyManagerWPF
 					// The whole Ixritra database is built on the worker thread in this order: set
 					// channel info, create with the row count, open, set up channels, write,
 					// commit, close.
-					Task.Run(() =>
+					var exportTask = Task.Run(() =>
 					{
 						bool isCartesian = SurveyManagerApp.ProjectViewModel.MSurveyStorage.IsCartesianSurvey(atom.SurveyId);
 						GdbMagDataWriter writer = new GdbMagDataWriter(newDbName);
@@ -1065,11 +1068,15 @@ namespace SurveyManagerWPF
 						return 0;
 					});
 
+					exportTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
 					progressDialog.ShowDialog();
 
-					// "Export complete" is shown whatever the result. This path does not check
+					// "Export complete" is shown unless the export threw. This path does not check
 					// mProgressError.
-					_ = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
+					if (exportTask.IsFaulted)
+						_ = MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + exportTask.Exception.InnerException.Message, "Error");
+					else
+						_ = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
 
 					SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent -= progressDialog.HandleProgressEvent;
 				}
