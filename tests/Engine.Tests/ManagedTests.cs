@@ -70,6 +70,7 @@ namespace Engine.Tests
             string error = null, zip = Path.Combine(root, "f.zip"), one = Path.Combine(root, "one.zip");
             Assert.True(Zip.CreateZipArchiveReturnTrueIfSuccessful(zip, src, "*.*", true, ref error), error);
             Assert.True(Zip.CreateZipArchiveReturnTrueIfSuccessful(one, Path.Combine(sub, "b.txt"), null, false, ref error), error);
+            Assert.Equal(new[] { src }, Directory.GetDirectories(root));       // no folder left beside the archives
             string outDir = Path.Combine(root, "out");
             Assert.True(Zip.ExtractZipArchiveReturnTrueIfSuccessful(zip, outDir, ref error), error);
             Assert.True(Zip.ExtractZipArchiveReturnTrueIfSuccessful(one, outDir, ref error), error);
@@ -85,12 +86,14 @@ namespace Engine.Tests
         {
             var inner = new ArgumentException("bad arg");
             inner.Data["line"] = 12;
+            inner.Data["2nd try"] = true;       // not an XML name as it stands
             XElement x = new ExceptionXElement(new InvalidOperationException("outer", inner), true);
             Assert.Equal("SystemInvalidOperationException", x.Name.LocalName);
             Assert.Equal("outer", (string)x.Element("Message"));
             XElement nested = x.Element("SystemArgumentException");
             Assert.Equal("bad arg", (string)nested.Element("Message"));
             Assert.Equal("12", (string)nested.Element("Data").Element("line"));
+            Assert.Equal("True", (string)nested.Element("Data").Element(System.Xml.XmlConvert.EncodeLocalName("2nd try")));
             Assert.Null(x.Element("StackTrace"));
         }
 
@@ -149,9 +152,15 @@ namespace Engine.Tests
             server.Start();
             var serving = new Thread(() =>
             {
-                for (int i = 0; i < 2; i++)
+                for (int i = 0; i < 5; i++)
                 {
                     var ctx = server.GetContext();
+                    if (ctx.Request.Url.AbsolutePath == "/locked")
+                    {
+                        ctx.Response.StatusCode = 401;
+                        ctx.Response.Close();
+                        continue;
+                    }
                     string body = new StreamReader(ctx.Request.InputStream).ReadToEnd();
                     byte[] reply = Encoding.UTF8.GetBytes(ctx.Request.HttpMethod + " " + ctx.Request.Url.AbsolutePath + " " + body);
                     ctx.Response.ContentLength64 = reply.Length;
@@ -164,6 +173,7 @@ namespace Engine.Tests
             {
                 Assert.Equal("GET /items/7 ", Fetch(port, null));
                 Assert.Equal("POST /items/7 x=1", Fetch(port, "x=1"));
+                Assert.False(new HTTP("http://127.0.0.1:" + port + "/", 5).Send("locked", true));     // refused on every try
             }
             finally
             {
