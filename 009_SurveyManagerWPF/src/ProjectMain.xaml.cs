@@ -413,7 +413,7 @@ namespace SurveyManagerWPF
                                     (int)AppSimpleNotifications.FileExportInternalCorruption,
                                     "The data in the database is incorrect. Export error: \"" + exception.Message + "\"");
                             }
-                            return (int)0;
+                            return 0;
                         });
 
                         progressDialog.ShowDialog();

@@ -19,7 +19,6 @@ namespace SurveyManagerWPF
     public partial class QuickConversions1KHzDual : Page
     {
         string mSourceType;
-        private bool IS_NOT_2KHZ;
 
         /// <summary>
         /// The source type is kept for the CSV import, which passes it to ImportSurveyData.
@@ -114,18 +113,18 @@ namespace SurveyManagerWPF
                 string safeFileName = dlg.SafeFileName;
                 safeFileName = Path.GetFileNameWithoutExtension(safeFileName);
                                 
-                var deliminterWindow = new MfamQuickConversionExportDialogBox(IS_NOT_2KHZ)
+                var optionsDialog = new MfamQuickConversionExportDialogBox(false)
                 {
                     Owner = Application.Current.MainWindow
                 };
 
-                deliminterWindow.ShowDialog();
-                if (deliminterWindow.DialogResult == true)
+                optionsDialog.ShowDialog();
+                if (optionsDialog.DialogResult == true)
                 {
-                    bool exportOnlyWithLocations = deliminterWindow.onlyGps;
-                    bool exportInvalid = deliminterWindow.includeInvalidRecords;
-                    bool mStandardOffsets = deliminterWindow.mStandardOffsets;
-                    int sampleRate = deliminterWindow.sampleRate;
+                    bool exportOnlyWithLocations = optionsDialog.onlyGps;
+                    bool exportInvalid = optionsDialog.includeInvalidRecords;
+                    bool mStandardOffsets = optionsDialog.mStandardOffsets;
+                    int sampleRate = optionsDialog.sampleRate;
                     //Save as CSV
                     //show the new file dialog and obtain a new filename, then change the db source
                     
@@ -156,7 +155,7 @@ namespace SurveyManagerWPF
                         }
                         catch (IOException)
                         {
-                            var notifyUserOfProblem = MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing CSV file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
+                            MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing CSV file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                             return;
                         }
 
@@ -259,12 +258,12 @@ namespace SurveyManagerWPF
                                                         else if (exportProcessStatusCode == -1)
                                                         {
                                                             //export is completed
-                                                            var notifyUserCompletion = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
+                                                            MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
                                                         }
                                                         else
                                                         {
                                                             //trouble
-                                                            var notifyUserOfProblem = MessageBox.Show(Application.Current.MainWindow, "Zero records exported!", "Warning");
+                                                            MessageBox.Show(Application.Current.MainWindow, "Zero records exported!", "Warning");
                                                         }
 
                     //detach the progress monitor to stop it receiving events when finished
@@ -300,19 +299,19 @@ namespace SurveyManagerWPF
                 safeFileName = Path.GetFileNameWithoutExtension(safeFileName);
 
 
-                var deliminterWindow = new MfamQuickConversionExportDialogBox(IS_NOT_2KHZ)
+                var optionsDialog = new MfamQuickConversionExportDialogBox(false)
                 {
                     Owner = Application.Current.MainWindow
                 };
 
-                deliminterWindow.ShowDialog();
+                optionsDialog.ShowDialog();
 
-                if (deliminterWindow.DialogResult == true)
+                if (optionsDialog.DialogResult == true)
                 {
-                    bool exportOnlyWithLocations = deliminterWindow.onlyGps;
-                    bool exportInvalid = deliminterWindow.includeInvalidRecords;
-                    bool mStandardOffsets = deliminterWindow.mStandardOffsets;
-                    int sampleRate = deliminterWindow.sampleRate;
+                    bool exportOnlyWithLocations = optionsDialog.onlyGps;
+                    bool exportInvalid = optionsDialog.includeInvalidRecords;
+                    bool mStandardOffsets = optionsDialog.mStandardOffsets;
+                    int sampleRate = optionsDialog.sampleRate;
 
                     //create a new gdb target
                     //show the new file dialog and obtain a new filename, then change the db source
@@ -347,7 +346,7 @@ namespace SurveyManagerWPF
                         }
                         catch (IOException)
                         {
-                            var notifyUserOfDeleteProblem = MessageBox.Show(Application.Current.MainWindow,
+                            MessageBox.Show(Application.Current.MainWindow,
                                 "Unable to delete the existing GDB database.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                             return;
                         }
@@ -432,11 +431,11 @@ namespace SurveyManagerWPF
                     }
                     else if (progress.progressCounter == -2)
                     {
-                        var notifyUserOfProblem = MessageBox.Show(Application.Current.MainWindow, "Zero records exported!", "Warning");
+                        MessageBox.Show(Application.Current.MainWindow, "Zero records exported!", "Warning");
                     }
                     else
                     {
-                        var notifyUserCompletion = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
+                        MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
                     }
                     //detach the progress monitor to stop it receiving events when finished
                     SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent -= new EventHandler<GeoSurveyStorage.ProgressEventArgs>(progress.HandleProgressEvent);

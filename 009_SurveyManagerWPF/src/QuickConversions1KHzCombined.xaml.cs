@@ -16,7 +16,6 @@ namespace SurveyManagerWPF
     public partial class QuickConversions1KHzCombined : System.Windows.Controls.Page
     {
         private string mSourceType;
-        private bool IS_NOT_2KHZ;
         public QuickConversions1KHzCombined(string sourceType)
         {
             mSourceType = sourceType;
@@ -144,8 +143,7 @@ namespace SurveyManagerWPF
         }
 
         /// <summary>
-        /// Handler for the CSV button. It passes false to the options dialog directly, where the
-        /// other handlers pass IS_NOT_2KHZ, a field that is never assigned and so is also false.
+        /// Handler for the CSV button.
         /// </summary>
         private async void ConvertMagArrow1KHzCombinedFileToCsv(object sender, RoutedEventArgs e)
         {
@@ -158,15 +156,15 @@ namespace SurveyManagerWPF
                 string inputFileName = openFileDlg.FileName;
                 string inputFileNameNoExtension = openFileDlg.SafeFileName;
                 inputFileNameNoExtension = System.IO.Path.GetFileNameWithoutExtension(inputFileNameNoExtension);
-                MfamQuickConversionExportDialogBox mqced = new MfamQuickConversionExportDialogBox(false);
-                mqced.Owner = Application.Current.MainWindow;
-                mqced.ShowDialog();
-                if (mqced.DialogResult == true)
+                MfamQuickConversionExportDialogBox optionsDialog = new MfamQuickConversionExportDialogBox(false);
+                optionsDialog.Owner = Application.Current.MainWindow;
+                optionsDialog.ShowDialog();
+                if (optionsDialog.DialogResult == true)
                 {
-                    bool onlyGps = mqced.onlyGps;
-                    bool includeInvalidRecords = mqced.includeInvalidRecords;
-                    bool stdOffsets = mqced.mStandardOffsets;
-                    int sampleRate = mqced.sampleRate;
+                    bool onlyGps = optionsDialog.onlyGps;
+                    bool includeInvalidRecords = optionsDialog.includeInvalidRecords;
+                    bool stdOffsets = optionsDialog.mStandardOffsets;
+                    int sampleRate = optionsDialog.sampleRate;
                     var csvDlg = new Microsoft.Win32.SaveFileDialog();
                     csvDlg.Title = "Choose a name for the CSV file.";
                     csvDlg.Filter = "CSV files (*.csv, *.CSV)|*.csv;*.CSV|All files (*.*)|*.*";
@@ -281,9 +279,7 @@ namespace SurveyManagerWPF
                         }
 						else if (failingErrorsFound)
 						{
-							// The interpolated string contains no placeholders, so the format call
-							// leaves it unchanged.
-							var mes = string.Format(System.Globalization.CultureInfo.InvariantCulture, $"Data import to temporary database failed; see import error log file", Array.Empty<object>());
+							var mes = "Data import to temporary database failed; see import error log file";
 							System.Windows.MessageBox.Show(Application.Current.MainWindow, mes, "Error");
 						}
 						else if (nonFailingNotificationsFound)
@@ -294,7 +290,7 @@ namespace SurveyManagerWPF
 							switch (progressCounter)
 							{
 								case -1:
-									var mes = string.Format(System.Globalization.CultureInfo.InvariantCulture, $"Quick conversion succeeded, including edits to some data. See import log file for details", Array.Empty<object>());
+									var mes = "Quick conversion succeeded, including edits to some data. See import log file for details";
 									System.Windows.MessageBox.Show(Application.Current.MainWindow, mes, "Notification");
 									break;
 								default:
@@ -339,15 +335,15 @@ namespace SurveyManagerWPF
                 string inputFileName = openFileDlg.FileName;
                 string inputFileNameNoExtension = openFileDlg.SafeFileName;
                 inputFileNameNoExtension = System.IO.Path.GetFileNameWithoutExtension(inputFileNameNoExtension);
-                MfamQuickConversionExportDialogBox mqced = new MfamQuickConversionExportDialogBox(IS_NOT_2KHZ);
-                mqced.Owner = Application.Current.MainWindow;
-                mqced.ShowDialog();
-                if (mqced.DialogResult == true)
+                MfamQuickConversionExportDialogBox optionsDialog = new MfamQuickConversionExportDialogBox(false);
+                optionsDialog.Owner = Application.Current.MainWindow;
+                optionsDialog.ShowDialog();
+                if (optionsDialog.DialogResult == true)
                 {
-                    bool onlyGps = mqced.onlyGps;
-                    bool includeInvalidRecords = mqced.includeInvalidRecords;
-                    bool stdOffsets = mqced.mStandardOffsets;
-                    int sampleRate = mqced.sampleRate;
+                    bool onlyGps = optionsDialog.onlyGps;
+                    bool includeInvalidRecords = optionsDialog.includeInvalidRecords;
+                    bool stdOffsets = optionsDialog.mStandardOffsets;
+                    int sampleRate = optionsDialog.sampleRate;
                     var csvDlg = new Microsoft.Win32.SaveFileDialog();
                     csvDlg.Title = "Choose a name for the CSV file.";
                     csvDlg.Filter = "CSV files (*.csv, *.CSV)|*.csv;*.CSV|All files (*.*)|*.*";
@@ -494,15 +490,15 @@ namespace SurveyManagerWPF
                 string inputFileName = openFileDlg.FileName;
                 string inputFileNameNoExtension = openFileDlg.SafeFileName;
                 inputFileNameNoExtension = System.IO.Path.GetFileNameWithoutExtension(inputFileNameNoExtension);
-                MfamQuickConversionExportDialogBox mqced = new MfamQuickConversionExportDialogBox(IS_NOT_2KHZ);
-                mqced.Owner = Application.Current.MainWindow;
-                mqced.ShowDialog();
-                if (mqced.DialogResult == true)
+                MfamQuickConversionExportDialogBox optionsDialog = new MfamQuickConversionExportDialogBox(false);
+                optionsDialog.Owner = Application.Current.MainWindow;
+                optionsDialog.ShowDialog();
+                if (optionsDialog.DialogResult == true)
                 {
-                    bool onlyGps = mqced.onlyGps;
-                    bool includeInvalidRecords = mqced.includeInvalidRecords;
-                    bool stdOffsets = mqced.mStandardOffsets;
-                    int sampleRate = mqced.sampleRate;
+                    bool onlyGps = optionsDialog.onlyGps;
+                    bool includeInvalidRecords = optionsDialog.includeInvalidRecords;
+                    bool stdOffsets = optionsDialog.mStandardOffsets;
+                    int sampleRate = optionsDialog.sampleRate;
                     var gdbDlg = new Microsoft.Win32.SaveFileDialog();
                     gdbDlg.Title = "Choose a name for the new database file.";
                     gdbDlg.Filter = "Ixritra databases (*.gdb, *.GDB)|*.gdb;*.GDB|All files (*.*)|*.*";
