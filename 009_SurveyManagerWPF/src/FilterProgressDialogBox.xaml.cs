@@ -1,4 +1,6 @@
 using System;
+using System.Threading;
+using System.Threading.Tasks;
 using System.Windows;
 using MagDataLib;
 using System.Windows.Interop;
@@ -58,6 +60,25 @@ namespace SurveyManagerWPF
             myProgress.Report(e.PercentDone);
         }
 
+
+        /// <summary>
+        /// Shows the dialog until progress events close it, or until the work fails, so a failed
+        /// task cannot leave it open. Returns the failure once the work has ended, or null.
+        /// </summary>
+        public async Task<Exception> ShowDialogWhile(Task work)
+        {
+            _ = work.ContinueWith(t => Close(), CancellationToken.None, TaskContinuationOptions.OnlyOnFaulted, TaskScheduler.FromCurrentSynchronizationContext());
+            ShowDialog();
+            try
+            {
+                await work;
+            }
+            catch (Exception ex)
+            {
+                return ex;
+            }
+            return null;
+        }
 
         public FilterProgressDialogBox()
         {

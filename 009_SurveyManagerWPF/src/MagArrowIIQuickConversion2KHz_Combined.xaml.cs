@@ -246,19 +246,9 @@ namespace SurveyManagerWPF
 
                         });
 
-                        importTask.ContinueWith(t => { if (t.IsFaulted) filterProgress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                         // Blocks here until the progress dialog closes. The counter checks after
                         // it depend on the values the dialog was left with.
-                        filterProgress.ShowDialog();
-                        Exception conversionError = null;
-                        try
-                        {
-                            await importTask;
-                        }
-                        catch (Exception ex)
-                        {
-                            conversionError = ex;
-                        }
+                        Exception conversionError = await filterProgress.ShowDialogWhile(importTask);
 
 
                         // A counter of -2 is shown as a zero-record warning. Import errors have
@@ -424,17 +414,7 @@ namespace SurveyManagerWPF
                                                         });
                         });
 
-                        importTask.ContinueWith(t => { if (t.IsFaulted) filterProgress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
-                        filterProgress.ShowDialog();
-                        Exception conversionError = null;
-                        try
-                        {
-                            await importTask;
-                        }
-                        catch (Exception ex)
-                        {
-                            conversionError = ex;
-                        }
+                        Exception conversionError = await filterProgress.ShowDialogWhile(importTask);
 
                         // A counter of -2 means nothing was imported, so no records were exported.
                         if (conversionError != null)

@@ -175,7 +175,7 @@ namespace SurveyManagerWPF
         }
             
         // Imports survey data into the database from data files.
-        private void ImportFile(object sender, RoutedEventArgs e)
+        private async void ImportFile(object sender, RoutedEventArgs e)
         {
             string magType = SurveyManagerApp.ProjectViewModel.MagType;
             SurveyStorage.SurveyAtom atom = (SurveyStorage.SurveyAtom)SurveysCB.Items[SurveysCB.SelectedIndex];
@@ -291,13 +291,12 @@ namespace SurveyManagerWPF
                         },	// Error handler
                         out int count));
 
-                    importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
                     // This returns when the progress dialog is closed. The outcome is reported
                     // from the flags the error handler set during the import.
-                    progressDialog.ShowDialog();
+                    Exception importError = await progressDialog.ShowDialogWhile(importTask);
 
-                    if (importTask.IsFaulted)
-                        _ = MessageBox.Show(Application.Current.MainWindow, "Error importing data: " + importTask.Exception.InnerException.Message, "Error");
+                    if (importError != null)
+                        _ = MessageBox.Show(Application.Current.MainWindow, "Error importing data: " + importError.Message, "Error");
                     else if (failingErrorsFound)
                     {
                         var msg = string.Format(System.Globalization.CultureInfo.InvariantCulture,
@@ -853,7 +852,7 @@ namespace SurveyManagerWPF
 
 
 		// Exports data as a Ixritra GDB file.  Popup checks for filter information
-		private void OnExportToGdb(object sender, RoutedEventArgs e)
+		private async void OnExportToGdb(object sender, RoutedEventArgs e)
         {
             if (!SurveyManagerApp.SupportsIxritra())
                 return;
@@ -1068,13 +1067,12 @@ namespace SurveyManagerWPF
 						return 0;
 					});
 
-					exportTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
-					progressDialog.ShowDialog();
+					Exception exportError = await progressDialog.ShowDialogWhile(exportTask);
 
 					// "Export complete" is shown unless the export threw. This path does not check
 					// mProgressError.
-					if (exportTask.IsFaulted)
-						_ = MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + exportTask.Exception.InnerException.Message, "Error");
+					if (exportError != null)
+						_ = MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + exportError.Message, "Error");
 					else
 						_ = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
 

@@ -229,24 +229,14 @@ namespace SurveyManagerWPF
                                                             return false;
                                                         }
                                                         ));
-                                                        importTask.ContinueWith(t => { if (t.IsFaulted) progress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
 
                                                         // ShowDialog blocks here until the progress dialog
                                                         // closes, while the conversion keeps running on a
                                                         // worker thread. The result is read only after the
                                                         // dialog closes, so the dialog must close itself
                                                         // when the work ends.
-                                                        progress.ShowDialog();
+                                                        Exception conversionError = await progress.ShowDialogWhile(importTask);
                                                         int exportProcessStatusCode = progress.progressCounter;
-                                                        Exception conversionError = null;
-                                                        try
-                                                        {
-                                                            await importTask;
-                                                        }
-                                                        catch (Exception ex)
-                                                        {
-                                                            conversionError = ex;
-                                                        }
                                                         // A counter of -1 is taken to mean the export
                                                         // finished. Apart from a failed run, any other value,
                                                         // including a run where nothing was imported, is
@@ -408,21 +398,10 @@ namespace SurveyManagerWPF
                                                             return false;
                                                         }
                                                         ));
-                    importTask.ContinueWith(t => { if (t.IsFaulted) progress.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
 
                     // This blocks until the progress dialog closes, with the conversion running on
                     // a worker thread.
-                    progress.ShowDialog();
-
-                    Exception conversionError = null;
-                    try
-                    {
-                        await importTask;
-                    }
-                    catch (Exception ex)
-                    {
-                        conversionError = ex;
-                    }
+                    Exception conversionError = await progress.ShowDialogWhile(importTask);
 
                     // A counter of -2 means nothing was imported, so no records were exported.
                     if (conversionError != null)

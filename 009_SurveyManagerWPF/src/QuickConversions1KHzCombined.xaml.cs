@@ -262,17 +262,7 @@ namespace SurveyManagerWPF
                         // dialog is fed by the progress event subscribed above. The order matters:
                         // the task is started before the modal dialog opens, and it is only
                         // awaited after the dialog closes.
-                        importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
-                        progressDialog.ShowDialog();
-                        Exception conversionError = null;
-                        try
-                        {
-                            await importTask;
-                        }
-                        catch (Exception ex)
-                        {
-                            conversionError = ex;
-                        }
+                        Exception conversionError = await progressDialog.ShowDialogWhile(importTask);
                         if (conversionError != null)
                         {
                             System.Windows.MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
@@ -413,17 +403,7 @@ namespace SurveyManagerWPF
                                 return false;
                             }
                         );
-                        importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
-                        progressDialog.ShowDialog();
-                        Exception conversionError = null;
-                        try
-                        {
-                            await importTask;
-                        }
-                        catch (Exception ex)
-                        {
-                            conversionError = ex;
-                        }
+                        Exception conversionError = await progressDialog.ShowDialogWhile(importTask);
                         if (conversionError != null)
                         {
                             System.Windows.MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");
@@ -573,17 +553,7 @@ namespace SurveyManagerWPF
                                 return false;
                             }
                         );
-                        importTask.ContinueWith(t => { if (t.IsFaulted) progressDialog.Close(); }, TaskScheduler.FromCurrentSynchronizationContext());
-                        progressDialog.ShowDialog();
-                        Exception conversionError = null;
-                        try
-                        {
-                            await importTask;
-                        }
-                        catch (Exception ex)
-                        {
-                            conversionError = ex;
-                        }
+                        Exception conversionError = await progressDialog.ShowDialogWhile(importTask);
                         if (conversionError != null)
                         {
                             System.Windows.MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error");

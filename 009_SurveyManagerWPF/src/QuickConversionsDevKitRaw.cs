@@ -76,18 +76,15 @@ namespace SurveyManagerWPF
 							return false;
 						}
 					);
-					task.ContinueWith ( t => { if ( t.IsFaulted ) progressDialog.Close (); }, TaskScheduler.FromCurrentSynchronizationContext () );
-					// The modal ShowDialog blocks here while the task runs; the "Export complete"
+					// The modal dialog blocks here while the task runs; the "Export complete"
 					// message then shows only when a survey was imported.
-					progressDialog.ShowDialog ();
-					try {
-						if ( await task > 0 ) {
-							MessageBox.Show ( Application.Current.MainWindow, "Export complete", "Completion" );
-						} else {
-							MessageBox.Show ( Application.Current.MainWindow, "Zero records exported!", "Warning" );
-						}
-					} catch ( Exception ex ) {
-						MessageBox.Show ( Application.Current.MainWindow, "Error converting data: " + ex.Message, "Error" );
+					Exception conversionError = await progressDialog.ShowDialogWhile ( task );
+					if ( conversionError != null ) {
+						MessageBox.Show ( Application.Current.MainWindow, "Error converting data: " + conversionError.Message, "Error" );
+					} else if ( task.Result > 0 ) {
+						MessageBox.Show ( Application.Current.MainWindow, "Export complete", "Completion" );
+					} else {
+						MessageBox.Show ( Application.Current.MainWindow, "Zero records exported!", "Warning" );
 					}
 					SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent -= progressDialog.HandleProgressEvent;
 				}
