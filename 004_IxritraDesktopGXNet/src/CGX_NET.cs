@@ -158,11 +158,8 @@ public partial class CGX_NET : CGXNETCore
         if (!GeoEngine.Engine.IsRunning(m_hGeoGxHandle)) return IntPtr.Zero;
         var session = GeoEngine.Engine.Session(m_hGeoGxHandle);
         IntPtr hWnd = (parentWnd ?? m_iWindow)?.Handle ?? IntPtr.Zero;
-        if (session.Get("ParentWindow", IntPtr.Zero) != hWnd)
-        {
-            hWndPrevHandle = session.Get("ParentWindow", IntPtr.Zero);
-            session.Set("ParentWindow", hWnd);
-        }
+        hWndPrevHandle = session.Get("ParentWindow", IntPtr.Zero);
+        session.Set("ParentWindow", hWnd);
         return hWnd;
     }
 

@@ -149,5 +149,28 @@ namespace Engine.Tests
 			IntPtr p = IntPtr.Zero;
 			Assert.Equal(IntPtr.Zero, CGXNETCore.LockParentWindow(new Owner(), ref p));   // handlers gone with the instance
 		}
+
+		[Fact]
+		public void LockingTheWindowAlreadyInPlaceUnlocksBackToIt()
+		{
+			using (var gx = new CGX_NET("SvMgr", "V1", 4700, new Owner(), 0))
+			{
+				IntPtr prev = IntPtr.Zero;
+				CGXNETCore.UnlockParentWindow(CGXNETCore.LockParentWindow(null, ref prev), prev);
+				Assert.Equal((IntPtr)4242, GeoEngine.Engine.Session(gx.GeoGxHandle).Get("ParentWindow", IntPtr.Zero));
+			}
+		}
+
+		[Fact]
+		public void EndingASecondSessionGivesTheThreadBackToTheFirst()
+		{
+			using (var first = new CGX_NET("SvMgr", "V1", 4700, null, 0))
+			{
+				using (new CGX_NET("Other", "V1", 4700, null, 0)) { }
+				Assert.Equal(first.GeoGxHandle, CGXNETCore.GetGeoGXHandle());
+				string s = "";
+				CPROJ.IGetName(ref s);
+			}
+		}
 	}
 }

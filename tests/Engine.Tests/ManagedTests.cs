@@ -42,6 +42,8 @@ namespace Engine.Tests
             Assert.True(ok.IfSuccessful(x => Failure.FromError("inner")).Failed());
             Assert.True(Success.Make().IfSuccessful(() => Failure.FromError("inner")).Failed());
             Assert.True(Success.Make().IfSuccessful(() => Success.Make()).WasSuccessful());
+            Assert.True(Success.Make().IfSuccessful(() => null).Failed());
+            Assert.True(((Expected<int>)null).Failed());
         }
 
         [Fact]

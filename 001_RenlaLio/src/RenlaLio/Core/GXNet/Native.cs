@@ -46,7 +46,9 @@ namespace RenlaLio.Core.GXNet
 
 		private void lb()
 		{
-			if (m_hGeoGxHandle != IntPtr.Zero && GetGeoGXHandle() == m_hGeoGxHandle) Engine.Publish(m_hPrevGeoGxHandle);
+			// The slot is still this instance's when it holds its handle, or is empty because a session it started has just been stopped.
+			IntPtr current = GetGeoGXHandle();
+			if (m_hGeoGxHandle != IntPtr.Zero && (current == m_hGeoGxHandle || current == IntPtr.Zero)) Engine.Publish(m_hPrevGeoGxHandle);
 			m_hGeoGxHandle = IntPtr.Zero;
 		}
 	}

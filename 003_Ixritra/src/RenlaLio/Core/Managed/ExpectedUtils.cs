@@ -49,7 +49,7 @@ namespace RenlaLio.Core.Managed
         /// </summary>
         public static bool Failed<TResult>(this Expected<TResult> expected)
         {
-            return !expected.WasSuccessful();
+            return !WasSuccessful(expected);
         }
 
         public static bool Failed(this Expected expected)
@@ -159,10 +159,10 @@ namespace RenlaLio.Core.Managed
                 return expected;
             }
 
-            // An exception thrown by the function is caught and reported as a Failure. A null
-            // return is passed on as is.
+            // An exception thrown by the function is caught and reported as a Failure. The lambda
+            // returns its value, so Try<T> turns a null return into an "Operation failed" Failure.
             Expected result = null;
-            Expected ran = Expected.Try(() => { result = function(); });
+            Expected ran = Expected.Try(() => result = function());
             return ran.WasSuccessful() ? result : ran;
         }
 
