@@ -148,6 +148,20 @@ namespace Converter
 			return returnValue;
 		}
 
+		/// <summary>
+		/// Ends a conversion once its database is made: the database is closed, and deleted when it
+		/// is the temporary one (no dbName argument).
+		/// </summary>
+		static int EndConversion(GeoSurveyStorage appDataInterface, ConverterOptions converterOptions, int returnValue)
+		{
+			appDataInterface.MDbConnection.Close();
+			if(converterOptions.useTemporaryDatabase)
+			{
+				File.Delete(converterOptions.newDbName);
+			}
+			return returnValue;
+		}
+
 		static int Main(string[] args)
 		{
 			ConverterOptions converterOptions = new ConverterOptions();
@@ -458,13 +472,17 @@ namespace Converter
 				case "devkitraw":
 					// Returning false from the callback is the handler's answer for each import
 					// exception; the message is echoed to stderr.
-					appDataInterface.ImportSurveyData(files, converterOptions.instrumentType, "import-log.txt", -1, 1000, 1, 0, 50, 
+					if(appDataInterface.ImportSurveyData(files, converterOptions.instrumentType, "import-log.txt", -1, 1000, 1, 0, 50, 
 						delegate(AppImportException importException)
 						{
 							Console.Error.WriteLine(importException.Message);
 							return false;
 						},
-						out recordCount);
+						out recordCount) != 0 || recordCount == 0)
+					{
+						Console.Error.WriteLine("No data was imported from \"" + converterOptions.inputFile + "\".");
+						return ProgramExit(Console.Out, EndConversion(appDataInterface, converterOptions, ERROR_UNKNOWN));
+					}
 					break;
 
 				case "debug1":
@@ -485,7 +503,7 @@ namespace Converter
 				Console.Error.WriteLine(ex.StackTrace);
 
 				Console.Error.WriteLine("Unexpected condition during import to temporary database.");
-				return ProgramExit(Console.Out, ERROR_UNKNOWN);
+				return ProgramExit(Console.Out, EndConversion(appDataInterface, converterOptions, ERROR_UNKNOWN));
 			}
 
 			if(converterOptions.verbose)
@@ -509,11 +527,10 @@ namespace Converter
 			catch(Exception)
 			{
 				Console.Error.WriteLine("Uknown error during conversion.");
-				return ProgramExit(Console.Out, ERROR_UNKNOWN);
+				return ProgramExit(Console.Out, EndConversion(appDataInterface, converterOptions, ERROR_UNKNOWN));
 			}
 
-			// Reached only on success; error returns above leave the connection as it is.
-			appDataInterface.MDbConnection.Close();
+			EndConversion(appDataInterface, converterOptions, 0);
 			appDataInterface = null;
 
 			if(converterOptions.verbose)

@@ -46,11 +46,15 @@ namespace MagDataLib.Tests
             }
         }
 
+        static int TemporaryDatabases() => Directory.GetFiles(Path.GetTempPath(), "*.dbt").Length;
+
         string[] Convert(string type, params string[] options)
         {
             string input = RawFile.Survey(type).Save(type + ".magdata");
+            int databases = TemporaryDatabases();
             var r = Run(new[] { "type=" + type, "format=csv1", "input=" + input, "output=out.csv" }.Concat(options).ToArray());
             Assert.True(r.code == 0, r.error);
+            Assert.Equal(databases, TemporaryDatabases());
             return File.ReadAllLines("out.csv");
         }
 
@@ -129,6 +133,8 @@ namespace MagDataLib.Tests
             Assert.Equal(8000, rows.Length - 1);
             Assert.StartsWith("3000.0,43203.000,45.00300000,-75.50300000,0.000,45.00,50003000,1,", rows.Single(r => r.StartsWith("3000.0,")));
             Assert.StartsWith("3000.5,43203.001,45.00300050,-75.50300050,0.000,45.00,50003500,1,", rows.Single(r => r.StartsWith("3000.5,")));
+            // the first fix has no earlier one to interpolate the second reading from
+            Assert.StartsWith("2000.5,0.000,0.00000000,0.00000000,0.000,0.00,50002500,1,0,1,0,", rows.Single(r => r.StartsWith("2000.5,")));
         }
 
         [Fact]
@@ -193,9 +199,13 @@ namespace MagDataLib.Tests
             db.Open();
             Assert.Equal(0L, (long)new SQLiteCommand("SELECT COUNT(*) FROM magArray", db).ExecuteScalar());
 
+            int databases = TemporaryDatabases();
             r = Run("type=MA1D", "format=csv1", "input=" + RawFile.Survey("MA1").Save("combined.magdata"), "output=x.csv");
+            Assert.Equal(-1, r.code);
             Assert.Contains("The import expects dual-sensor data, but the data found is combined, single-sensor data.", r.error);
             Assert.False(File.Exists("x.csv"));
+            Assert.Equal(-1, Run("type=MA1", "format=csv1", "input=" + new RawFile().Save("empty.magdata"), "output=x.csv").code);
+            Assert.Equal(databases, TemporaryDatabases());
         }
     }
 }

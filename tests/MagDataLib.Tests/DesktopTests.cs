@@ -125,6 +125,7 @@ namespace MagDataLib.Tests
             long project = s.MProjectStorage.InsertProject("P1", "P1", "MFAMS");
             Geometry4Points g = new Geometry4Points();
             g[0, Geometry4Points.GEOMETRY_LEFT_OFFSET_INDEX] = 1.5F;
+            Assert.Equal(0x00100004u, g.Datatype);
             byte[] route = Encoding.UTF8.GetBytes("<gpx><extensions><type>Cartesian (X/Y)</type></extensions></gpx>");
             long id = s.MSurveyStorage.InsertSurvey((int)project, "OFF1", "Line 1", "r.gpx", route, route.Length, "GPS", 2, 1.0F, 1, 1, 1000, g);
             s.MSurveyStorage.UpdateSurvey(id, "Line 1b", "GPS", 1, 2.0F, 0, 0, 500, g);     // no new route: the stored one stays

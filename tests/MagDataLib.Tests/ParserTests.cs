@@ -23,12 +23,18 @@ namespace MagDataLib.Tests
             string kml = "<?xml version=\"1.0\" encoding=\"UTF-8\"?>\n<kml xmlns=\"http://www.opengis.net/kml/2.2\">" +
                 "<Document><name>A &amp; B</name><!-- route -->\n<Placemark><LineString><tessellate>1</tessellate>" +
                 "<coordinates>\n -75.1,45.2,0 -75.2,45.3,0\n -75.3,45.4,10.5\n</coordinates></LineString></Placemark></Document></kml>\n";
-            KmlParser parser = new KmlParser(new CommonTokenStream(new KmlLexer(Input(kml))));
-            KmlParserStartRuleListener listener = new KmlParserStartRuleListener();
-            new ParseTreeWalker().Walk(listener, parser.document());
+            int Count(string text)
+            {
+                KmlParser parser = new KmlParser(new CommonTokenStream(new KmlLexer(Input(text))));
+                KmlParserStartRuleListener listener = new KmlParserStartRuleListener();
+                new ParseTreeWalker().Walk(listener, parser.document());
+                Assert.Equal(0, parser.NumberOfSyntaxErrors);
+                return listener.CountCoordinates;
+            }
 
-            Assert.Equal(0, parser.NumberOfSyntaxErrors);
-            Assert.Equal(3, listener.CountCoordinates);
+            Assert.Equal(3, Count(kml));
+            // altitude is optional in KML
+            Assert.Equal(2, Count("<kml><Document><Placemark><LineString><coordinates>-75.1,45.2 -75.2,45.3</coordinates></LineString></Placemark></Document></kml>"));
         }
 
         [Fact]

@@ -51,7 +51,7 @@ namespace MagDataLib.Tests
             Assert.Equal(MagDataTypes.SeparateOrCombinedSensors.COMBINED_SENSORS, Info(0x10, 12).mSeparateOrCombinedSensors);
             Assert.Equal(MagDataTypes.SensorHz.ONE_KHZ, Info(0x18, 12).mSensorHz);
             Assert.Equal(MagDataTypes.SensorHz.TWO_KHZ, Info(0x18, 16).mSensorHz);
-            Assert.False(Info(0x0110, 12).IsComplete());
+            Assert.Equal(MagDataTypes.SeparateOrCombinedSensors.COMBINED_SENSORS, Info(0x0110, 12).mSeparateOrCombinedSensors);
         }
 
         [Fact]

@@ -1063,7 +1063,7 @@ namespace MagDataLib
 					}
 					else
 					{
-						if ((status1 >> 8) == 0)
+						if ((status1 >> 16) == 0)
 						{
 							// Fields the caller has already set are kept. Only UNDEFINED fields
 							// are filled from status1.

@@ -818,8 +818,9 @@ namespace MagDataLib
                     }
                     if (gpsCounter == magGpsIndex)
                     {
-                        // we found the match
-                        validAfter = false;
+                        // we found the match; the second sensor of a pair at a dataset's first fix
+                        // has no earlier fix to interpolate from, so it is flagged invalid-after
+                        validAfter = magDataCursor.mPaired && (magDataCursor.mPairIndex != 0) && (gpsLastCounter == COUNTER_NOT_YET_FOUND);
                     }
                     // Advances events up to the sample index. When the cursor is exhausted it is
                     // closed and the counter reset, so later samples see no event.

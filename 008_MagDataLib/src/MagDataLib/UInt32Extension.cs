@@ -21,12 +21,8 @@ namespace MagDataLib
                 throw new ArgumentException("Not enough room in the destination array");
             }
 
-            // Bytes are written most significant first (big-endian), whatever the host byte order;
-            // BitConverter.ToUInt32 on a little-endian host reads them back in the opposite order.
-            destination[offset] = (byte)(source >> 24);
-            destination[offset + 1] = (byte)(source >> 16);
-            destination[offset + 2] = (byte)(source >> 8);
-            destination[offset + 3] = (byte)source;
+            // Bytes are written in host order, as BitConverter.ToUInt32 reads them back.
+            Array.Copy(BitConverter.GetBytes(source), 0, destination, offset, 4);
         }
     }
 }

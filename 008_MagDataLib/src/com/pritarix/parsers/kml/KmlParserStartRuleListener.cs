@@ -86,13 +86,6 @@ namespace com.pritarix.parsers.kml
 		/// </summary>
 		public override void EnterCoordinatesLine([NotNull] KmlParser.CoordinatesLineContext context)
 		{
-            // The node's text and its children at positions 0, 2 and 4 are read but never used.
-            // GetChild returns null for an index past the child count, so a line with fewer than
-            // five children throws here before the count is increased.
-            string text = context.GetText();
-            string elementValue0 = context.GetChild(0).GetText();
-            string elementValue2 = context.GetChild(2).GetText();
-            string elementValue4 = context.GetChild(4).GetText();
             // Counting happens on entry, so nested or repeated lines are each counted once when
             // the walker reaches them.
             _countCoordinates++;
