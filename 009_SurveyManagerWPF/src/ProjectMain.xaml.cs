@@ -327,7 +327,7 @@ namespace SurveyManagerWPF
         }
 
         // Exports survey data from the database into a ppk file.
-        private void OnExportPpk(object sender, RoutedEventArgs e)
+        private async void OnExportPpk(object sender, RoutedEventArgs e)
         {
             string magType = SurveyManagerApp.ProjectViewModel.MagType;
 
@@ -343,6 +343,7 @@ namespace SurveyManagerWPF
             switch (magType)
             {
                 case "MagEx":
+                case "Falcon":
                 case "Falcon1K":
                 case "FalconFiltered":
                 case "MagStation":
@@ -397,7 +398,7 @@ namespace SurveyManagerWPF
                         };
                         SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent += progressDialog.HandleProgressEvent;
 
-                        Task.Run(() =>
+                        var exportTask = Task.Run(() =>
                         {
                             var sensorCount = SurveyManagerApp.ProjectViewModel.MSurveyStorage.GetSensorCount(atom.SurveyId);
 
@@ -415,9 +416,11 @@ namespace SurveyManagerWPF
                             return 0;
                         });
 
-                        progressDialog.ShowDialog();
+                        Exception exportError = await progressDialog.ShowDialogWhile(exportTask);
 
-                        if (SurveyManagerApp.ProjectViewModel.MSurveyStorage.mProgressError != null)
+                        if (exportError != null)
+                            _ = MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + exportError.Message, "Error");
+                        else if (SurveyManagerApp.ProjectViewModel.MSurveyStorage.mProgressError != null)
                             _ = MessageBox.Show(Application.Current.MainWindow, SurveyManagerApp.ProjectViewModel.MSurveyStorage.mProgressError, "Error");
                         else
                             _ = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");
@@ -451,12 +454,13 @@ namespace SurveyManagerWPF
                 case "FalconFiltered":
                 case "Falcon":
                     sampleRate = (uint)atom.SampleRate;
-                    // Falcon types are narrowed by rate just as on import. Unlike import, this
-                    // writes the narrowed type onto the acquisition itself.
+                    // Falcon types are narrowed by rate just as on import, and SetPpsTimes gets the
+                    // narrowed type. Unlike import, this writes it onto the acquisition itself.
                     if (sampleRate == 1000)
                         atom._magType = "Falcon1K";
                     else
                         atom._magType = "FalconFiltered";
+                    magType = atom._magType;
                     ok = true;
                     break;
                 case "MagEx":
@@ -645,7 +649,7 @@ namespace SurveyManagerWPF
         // Exports data as a csv file.  Popup checks for filter information
         // 	-- if filter information is not entered, csv normal is called 
         // 	-- if filter information is entered, csv filter is called
-        private void OnExportToCsv(object sender, RoutedEventArgs e)
+        private async void OnExportToCsv(object sender, RoutedEventArgs e)
         {
             string magType = SurveyManagerApp.ProjectViewModel.MagType;
             bool ok = false;
@@ -800,9 +804,8 @@ namespace SurveyManagerWPF
 						SurveyManagerApp.ProjectViewModel.MSurveyStorage.raiseProgressEvent += progressDialog.HandleProgressEvent;
 
 						// The writer and stream are used on the worker thread. The using block
-						// must not end until ShowDialog returns, which happens after the export
-						// signals completion.
-						Task.Run(() =>
+						// must not end before the export has ended, which ShowDialogWhile waits for.
+						var exportTask = Task.Run(() =>
 						{
 							var sensorCount = SurveyManagerApp.ProjectViewModel.MSurveyStorage.GetSensorCount(atom.SurveyId);
 							// 1000 Hz is the full rate, and 1 is what the export treats as "no
@@ -833,11 +836,13 @@ namespace SurveyManagerWPF
 							return 0;
 						});
 
-						progressDialog.ShowDialog();
+						Exception exportError = await progressDialog.ShowDialogWhile(exportTask);
 
 						// mProgressError is read after the dialog closes. That is where storage
 						// leaves an error reported through the corruption notification.
-						if (SurveyManagerApp.ProjectViewModel.MSurveyStorage.mProgressError != null)
+						if (exportError != null)
+							_ = MessageBox.Show(Application.Current.MainWindow, "Error converting data: " + exportError.Message, "Error");
+						else if (SurveyManagerApp.ProjectViewModel.MSurveyStorage.mProgressError != null)
 							_ = MessageBox.Show(Application.Current.MainWindow, SurveyManagerApp.ProjectViewModel.MSurveyStorage.mProgressError, "Error");
 						else
 							_ = MessageBox.Show(Application.Current.MainWindow, "Export complete", "Completion");

@@ -295,6 +295,20 @@ namespace SurveyManagerWPF
 
         private void OnLoad(object sender, RoutedEventArgs e)
         {
+            // An edited survey shows the navigation it was stored with. The list holds both the
+            // XAML's ComboBoxItems and plain strings, so each is compared by its text.
+            var localContext = SurveyManagerApp.ProjectViewModel.SurveyViewModel.NewSurveyAtom;
+            if (localContext.IsEditing == true)
+            {
+                foreach (var item in NavigationComboBox.Items)
+                {
+                    if (((item as ComboBoxItem)?.Content ?? item).ToString() == localContext.Navigation)
+                    {
+                        NavigationComboBox.SelectedItem = item;
+                        break;
+                    }
+                }
+            }
         }
 
         /// <summary>
