@@ -461,6 +461,7 @@ namespace Converter
 			}
 
 			int recordCount;
+			bool imported = true;
 
 			try
 			{
@@ -472,17 +473,13 @@ namespace Converter
 				case "devkitraw":
 					// Returning false from the callback is the handler's answer for each import
 					// exception; the message is echoed to stderr.
-					if(appDataInterface.ImportSurveyData(files, converterOptions.instrumentType, "import-log.txt", -1, 1000, 1, 0, 50, 
+					imported = appDataInterface.ImportSurveyData(files, converterOptions.instrumentType, "import-log.txt", -1, 1000, 1, 0, 50, 
 						delegate(AppImportException importException)
 						{
 							Console.Error.WriteLine(importException.Message);
 							return false;
 						},
-						out recordCount) != 0 || recordCount == 0)
-					{
-						Console.Error.WriteLine("No data was imported from \"" + converterOptions.inputFile + "\".");
-						return ProgramExit(Console.Out, EndConversion(appDataInterface, converterOptions, ERROR_UNKNOWN));
-					}
+						out recordCount) == 0 && recordCount != 0;
 					break;
 
 				case "debug1":
@@ -503,6 +500,12 @@ namespace Converter
 				Console.Error.WriteLine(ex.StackTrace);
 
 				Console.Error.WriteLine("Unexpected condition during import to temporary database.");
+				return ProgramExit(Console.Out, EndConversion(appDataInterface, converterOptions, ERROR_UNKNOWN));
+			}
+
+			if(!imported)
+			{
+				Console.Error.WriteLine("No data was imported from \"" + converterOptions.inputFile + "\".");
 				return ProgramExit(Console.Out, EndConversion(appDataInterface, converterOptions, ERROR_UNKNOWN));
 			}
 
