@@ -5,6 +5,9 @@ using Ixritra.Desktop.GXNet;
 using RenlaLio.Core.GXNet;
 using Xunit;
 
+// the engine stand-in's object table is one per process: test classes that count it must not run side by side
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Engine.Tests
 {
 	public class GXNetTests
