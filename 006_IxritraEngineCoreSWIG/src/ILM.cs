@@ -72,10 +72,10 @@ public class ILM : IDisposable {
   }
 
   /// <summary>
-  /// Instances made here own their native pointer, so disposing or finalizing them reaches the
-  /// throw in Dispose.
+  /// Instances made here do not own their native pointer, whose destructor is not public, so
+  /// disposing or finalizing them only clears the handle.
   /// </summary>
-  public ILM() : this(renlalio_corePINVOKE.new_ILM(), true) {
+  public ILM() : this(renlalio_corePINVOKE.new_ILM(), false) {
   }
 
 }

@@ -49,7 +49,7 @@ public class ISCHEMA : IDisposable {
     return ret;
   }
 
-  public ISCHEMA() : this(renlalio_corePINVOKE.new_ISCHEMA(), true) {
+  public ISCHEMA() : this(renlalio_corePINVOKE.new_ISCHEMA(), false) {
   }
 
 }

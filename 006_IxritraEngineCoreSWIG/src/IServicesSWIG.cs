@@ -51,7 +51,7 @@ public class IServicesSWIG : IDisposable {
     if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public IServicesSWIG() : this(renlalio_corePINVOKE.new_IServicesSWIG(), true) {
+  public IServicesSWIG() : this(renlalio_corePINVOKE.new_IServicesSWIG(), false) {
   }
 
 }

@@ -45,7 +45,7 @@ public class ISessionLoggerSWIG : IDisposable {
     if (renlalio_corePINVOKE.SWIGPendingException.Pending) throw renlalio_corePINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public ISessionLoggerSWIG() : this(renlalio_corePINVOKE.new_ISessionLoggerSWIG(), true) {
+  public ISessionLoggerSWIG() : this(renlalio_corePINVOKE.new_ISessionLoggerSWIG(), false) {
   }
 }
 

@@ -426,9 +426,10 @@ public class ISys : IDisposable {
   }
 
   /// <summary>
-  /// This creates an owning wrapper, so its first Dispose reaches the throw in Dispose(bool).
+  /// The native destructor is not public, so this wrapper does not own the object and Dispose only
+  /// clears the handle.
   /// </summary>
-  public ISys() : this(renlalio_corePINVOKE.new_ISys(), true) {
+  public ISys() : this(renlalio_corePINVOKE.new_ISys(), false) {
   }
 }
 }

@@ -151,9 +151,10 @@ public class IIxritraConnectSWIG : IDisposable {
   }
 
   /// <summary>
-  /// Creates a native object and marks it owned, so Dispose on this instance throws.
+  /// Creates a native object. Its destructor is not public, so the wrapper does not own it and
+  /// Dispose only clears the handle.
   /// </summary>
-  public IIxritraConnectSWIG() : this(renlalio_corePINVOKE.new_IIxritraConnectSWIG(), true) {
+  public IIxritraConnectSWIG() : this(renlalio_corePINVOKE.new_IIxritraConnectSWIG(), false) {
   }
 
 }

@@ -643,10 +643,10 @@ public class IGS : IDisposable {
   }
 
   /// <summary>
-  /// This constructor creates the native object and marks the wrapper as its owner. It is the only
-  /// place here that passes true for ownership.
+  /// This constructor creates the native object. Its destructor is not public, so the wrapper does
+  /// not own it and Dispose only clears the handle.
   /// </summary>
-  public IGS() : this(renlalio_corePINVOKE.new_IGS(), true) {
+  public IGS() : this(renlalio_corePINVOKE.new_IGS(), false) {
   }
 
 }

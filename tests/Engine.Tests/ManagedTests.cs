@@ -182,6 +182,20 @@ namespace Engine.Tests
                 serving.Join(5000);
                 server.Close();
             }
+
+            // the proxy in use is reported with its bypass list
+            IWebProxy saved = WebRequest.DefaultWebProxy;
+            WebRequest.DefaultWebProxy = new WebProxy("http://localhost:3128", false, new[] { "intranet\\.local", "10\\..*" });
+            try
+            {
+                string proxy = "", bypass = "";
+                Assert.True(HTTP.bGetAutoDetectedProxy("http://www.example.com/a", ref proxy, ref bypass));
+                Assert.Equal(("localhost:3128", "intranet\\.local;10\\..*"), (proxy, bypass));
+            }
+            finally
+            {
+                WebRequest.DefaultWebProxy = saved;
+            }
         }
 
         static string Fetch(int port, string post)

@@ -52,6 +52,12 @@ namespace Engine.Tests
         }
 
         [Fact]
+        public void Wrapper_of_a_class_whose_destructor_is_not_public_disposes()
+        {
+            new ISys().Dispose();
+        }
+
+        [Fact]
         public void Vector_elements_set_read_back_and_length()
         {
             IVV vv = IVV.ipCreate((short)GS_TYPE.GS_LONG, 0);

@@ -343,7 +343,7 @@ namespace Ixritra.Engine.Core.Managed
                             if ((strIP.Length > 0) && (strPort.Length > 0))
                             {
                                 strReturnedProxy = strIP + ":" + strPort;
-                                WebProxy w = new WebProxy(proxy_URI);
+                                WebProxy w = WebRequest.DefaultWebProxy as WebProxy ?? WebProxy.GetDefaultProxy();
                                 string[] strlistBypass = w.BypassList;
 
                                 for (int i = 0; i < strlistBypass.Length; i++)
