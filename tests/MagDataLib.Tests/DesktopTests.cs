@@ -243,14 +243,23 @@ namespace MagDataLib.Tests
             Assert.Equal((0x3800, 50001005u, 0UL, 50001044u), (BitConverter.ToUInt16(b, 0), BitConverter.ToUInt32(b, 32 + 4), BitConverter.ToUInt64(b, 24),
                 BitConverter.ToUInt32(b, 1364 + 4)));
 
-            // an instrument restart: 1010 readings, a new header, 1000 more; the partly filled block is dropped at the change
+            // an instrument restart: 1010 readings, a new header, 1005 more; the partly filled block is dropped at the change,
+            // the one left at the end is written
             RawFile restart = new RawFile().Header("MFAMS");
-            for (ulong i = 1; i <= 2010; i++)
+            for (ulong i = 1; i <= 2015; i++)
                 (i == 1011 ? restart.Header("MFAMS", 8) : restart).Mfam(i, false, 0x4000, 50000000 + (uint)i, 0);
             GeoSurveyStorage two = Create("two.dbt");
-            two.ImportSurveyData(new[] { restart.Save(Path.Combine(mDir, "two.magdata")) }, "MFAMS", Path.Combine(mDir, "two.txt"), -1, 1000, 1, 0, 50, e => true, out _);
+            string[] twoFile = { restart.Save(Path.Combine(mDir, "two.magdata")) };
+            two.ImportSurveyData(twoFile, "MFAMS", Path.Combine(mDir, "two.txt"), -1, 1000, 1, 0, 50, e => true, out _);
             Assert.Equal(0, two.ExportFirstSurveyToDevKitRaw(raw, 50, 100));
-            Assert.Equal(50 * 1364, new FileInfo(raw).Length);
+            Assert.Equal(51 * 1364, new FileInfo(raw).Length);
+
+            // a second matching survey (one with an empty id) is written after the first, not over it
+            new SQLiteCommand("UPDATE survey SET sid = 'first'", two.MDbConnection).ExecuteNonQuery();
+            two.ImportSurveyData(twoFile, "MFAMS", Path.Combine(mDir, "two.txt"), -1, 1000, 1, 0, 50, e => true, out _);
+            new SQLiteCommand("UPDATE survey SET sid = '' WHERE sid <> 'first'", two.MDbConnection).ExecuteNonQuery();
+            Assert.Equal(0, two.ExportFirstSurveyToDevKitRaw(raw, 50, 100));
+            Assert.Equal(2 * 51 * 1364, new FileInfo(raw).Length);
         }
     }
 }

@@ -309,6 +309,7 @@ namespace MagDataLib
 
             bool isCombinedMag = IsCombinedSensor(magType);
             long sid;
+            bool append = false;
 
             SurveyStorage.Cursor surveyCursor = MakeSurveyCursor();
             if (surveyCursor != null)
@@ -326,7 +327,8 @@ namespace MagDataLib
                             if (nav == MAGARROW_NAVIGATION_IS_ALWAYS_GPS)
                             {
                                 ExportSurveyToDevKitRaw(pathName, sid,
-                                    startReportPercent, endReportPercent, magType);
+                                    startReportPercent, endReportPercent, magType, append);
+                                append = true;
                             }
                             else
                             {
@@ -1003,12 +1005,12 @@ namespace MagDataLib
         }
 
         public int ExportSurveyToDevKitRaw(string path, long iSurveyId,
-            long startReportPercent, long endReportPercent, string magType)
+            long startReportPercent, long endReportPercent, string magType, bool append = false)
         {
             InitExtraDevKitFields();
-            // An existing file is deleted first. If it cannot be deleted, the method returns 0
-            // without exporting.
-            if (System.IO.File.Exists(path))
+            // Unless appending, an existing file is deleted first. If it cannot be deleted, the
+            // method returns 0 without exporting.
+            if (!append && System.IO.File.Exists(path))
             {
                 try
                 {
@@ -1024,7 +1026,7 @@ namespace MagDataLib
             int indexDevKitPacket = 0;
             System.IO.BinaryWriter sourceDevKitPacket = new System.IO.BinaryWriter(new System.IO.MemoryStream(devKitPacketArray));
             sourceDevKitPacket.Seek(0, System.IO.SeekOrigin.Begin);
-            using (System.IO.BinaryWriter outFile = new System.IO.BinaryWriter(new System.IO.FileStream(path, System.IO.FileMode.Create)))
+            using (System.IO.BinaryWriter outFile = new System.IO.BinaryWriter(new System.IO.FileStream(path, append ? System.IO.FileMode.Append : System.IO.FileMode.Create)))
             {
                 byte[] magDataArray;
 
@@ -1112,6 +1114,10 @@ namespace MagDataLib
                         }
                     } // read each mag datum within the DatasetId
                 } // read each value in the "mag data" table
+                if (indexDevKitPacket > 0)
+                {
+                    WriteDevKitPacket(devKitPacketArray, outFile);
+                }
                 magDataCursor.Close();
                 magDataCursor = null;
             }

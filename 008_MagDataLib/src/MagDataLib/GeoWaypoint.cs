@@ -314,10 +314,9 @@ namespace MagDataLib
         }
 
         /// <summary>
-        /// dest is a by-value reference, so assigning it does not reach the caller; the moved copy
-        /// is discarded.
+        /// dest is passed by reference, so the moved copy reaches the caller.
         /// </summary>
-        private bool moveGeo(GmPointD pChangeInPosition, GeoWaypoint dest)
+        private bool moveGeo(GmPointD pChangeInPosition, ref GeoWaypoint dest)
         {
             GeoWaypoint tmpSrc = new GeoWaypoint(this);
             tmpSrc.Longitude += pChangeInPosition.mX;
@@ -326,7 +325,7 @@ namespace MagDataLib
             return true;
         }
 
-        private bool moveMeters(GmPointD pChangeInPosition, GeoWaypoint dest)
+        private bool moveMeters(GmPointD pChangeInPosition, ref GeoWaypoint dest)
         {
             GeoWaypoint tmpSrc = new GeoWaypoint(this);
             tmpSrc.Easting += pChangeInPosition.mX;
