@@ -159,16 +159,15 @@ namespace SurveyManagerWPF
                     {
                         string newFileName = dlg2.FileName;
 
-                        // An existing output file is removed before the export starts. Only
-                        // IOException is caught; if the file is locked, the user is told and
-                        // nothing runs.
+                        // An existing output file is removed before the export starts. If the
+                        // file is locked or read-only, the user is told and nothing runs.
                         if (File.Exists(newFileName))
                         {
                             try
                             {
                                 File.Delete(newFileName);
                             }
-                            catch (IOException)
+                            catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
                             {
                                 MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing CSV file.  " +
                                                                 "Either choose another file name, or find the application that is keeping " +
@@ -352,7 +351,7 @@ namespace SurveyManagerWPF
                             {
                                 File.Delete(newDbName);
                             }
-                            catch (IOException)
+                            catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
                             {
                                 MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing GDB database.  " +
                                                                 "Either choose another file name, or find the application that is keeping " +

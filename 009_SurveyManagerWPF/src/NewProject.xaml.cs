@@ -46,7 +46,7 @@ namespace SurveyManagerWPF
                 {
                     File.Delete(path);
                 }
-                catch (IOException)
+                catch (System.Exception ex) when (ex is IOException or System.UnauthorizedAccessException)
                 {
                     MessageBox.Show("Unable to delete the existing file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                     return;

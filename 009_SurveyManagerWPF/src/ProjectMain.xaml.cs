@@ -383,7 +383,7 @@ namespace SurveyManagerWPF
                         {
                             File.Delete(defaultPath);
                         }
-                        catch (IOException)
+                        catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
                         {
                             System.Windows.MessageBox.Show("Unable to delete the existing file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                             return;
@@ -501,7 +501,7 @@ namespace SurveyManagerWPF
 					{
 						File.Delete(defaultPath);
 					}
-					catch (IOException)
+					catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
 					{
 						System.Windows.MessageBox.Show("Unable to delete the existing file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
 						return;
@@ -785,7 +785,7 @@ namespace SurveyManagerWPF
 						{
 							File.Delete(defaultPath);
 						}
-						catch (IOException)
+						catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
 						{
 							System.Windows.MessageBox.Show("Unable to delete the existing file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
 							return;
@@ -820,9 +820,9 @@ namespace SurveyManagerWPF
 									writer, atom.SurveyId, sensorCount, exportAll, exportInvalid, 0, 100, sampleRate,
 									timestampType, null, appExportException => // lambda handler matches Func<MagAppException, bool>
 									{
-										_ = MessageBox.Show(Application.Current.MainWindow,
+										_ = Dispatcher.Invoke(() => MessageBox.Show(Application.Current.MainWindow,
 												"Unhandled survey export error in \"OnExportToCsv\". Please report this error to Pritarix.",
-												"Completion");
+												"Completion"));
 										return false;
 									});
 								SurveyManagerApp.ProjectViewModel.MSurveyStorage.NotifyMeasurementsImported(-1);
@@ -1010,7 +1010,7 @@ namespace SurveyManagerWPF
 						{
 							File.Delete(newDbName);
 						}
-						catch (IOException)
+						catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
 						{
 							System.Windows.MessageBox.Show("Unable to delete the existing file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
 							return;
@@ -1060,9 +1060,9 @@ namespace SurveyManagerWPF
 							writer, atom.SurveyId, countSensors, exportAll, exportInvalid,  0, 100,
 							sampleRate, timestampType, null, appExportException => // lambda handler matches Func<MagAppException, bool>
 							{
-									_ = MessageBox.Show(Application.Current.MainWindow,
+									_ = Dispatcher.Invoke(() => MessageBox.Show(Application.Current.MainWindow,
 										"Unhandled survey export error in \"OnExportToGdb\". Please report this error to Pritarix.",
-										"Completion");
+										"Completion"));
 									return false;
 							});
 						writer.CommitData(magType);

@@ -153,7 +153,7 @@ namespace SurveyManagerWPF
                         {
                             File.Delete(newFileName);
                         }
-                        catch (IOException)
+                        catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
                         {
                             MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing CSV file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                             return;
@@ -334,7 +334,7 @@ namespace SurveyManagerWPF
                         {
                             File.Delete(newDbName);                            
                         }
-                        catch (IOException)
+                        catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
                         {
                             MessageBox.Show(Application.Current.MainWindow,
                                 "Unable to delete the existing GDB database.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");

@@ -173,16 +173,15 @@ namespace SurveyManagerWPF
                     if (csvDlg.ShowDialog(Application.Current.MainWindow) == true)
                     {
                         string outputFileName = csvDlg.FileName;
-                        // Any existing output file is deleted before the export starts. Only
-                        // IOException is caught, so other failures, such as a lack of permission,
-                        // propagate out of this async void handler.
+                        // Any existing output file is deleted before the export starts. A locked
+                        // or read-only file is reported and nothing runs.
                         if (System.IO.File.Exists(outputFileName))
                         {
                             try
                             {
                                 System.IO.File.Delete(outputFileName);
                             }
-                            catch (System.IO.IOException)
+                            catch (Exception ex) when (ex is System.IO.IOException or UnauthorizedAccessException)
                             {
                                 System.Windows.MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing CSV file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                                 return;
@@ -348,7 +347,7 @@ namespace SurveyManagerWPF
                             {
                                 System.IO.File.Delete(outputFileName);
                             }
-                            catch (System.IO.IOException)
+                            catch (Exception ex) when (ex is System.IO.IOException or UnauthorizedAccessException)
                             {
                                 System.Windows.MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing CSV file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                                 return;
@@ -493,7 +492,7 @@ namespace SurveyManagerWPF
                             {
                                 System.IO.File.Delete(newDbName);
                             }
-                            catch (System.IO.IOException)
+                            catch (Exception ex) when (ex is System.IO.IOException or UnauthorizedAccessException)
                             {
                                 System.Windows.MessageBox.Show(Application.Current.MainWindow, "Unable to delete the existing GDB database.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again.");
                                 return;

@@ -47,7 +47,7 @@ namespace SurveyManagerWPF
 					if ( File.Exists ( outputFile ) ) {
 						try {
 							File.Delete ( outputFile );
-						} catch ( IOException ) {
+						} catch ( Exception ex ) when ( ex is IOException or UnauthorizedAccessException ) {
 							MessageBox.Show ( Application.Current.MainWindow, @"Unable to delete the existing output file.  Either choose another file name, or find the application that is keeping the file open, then close the file or application and try again." );
 							return;
 						}

@@ -502,7 +502,7 @@ namespace SurveyManagerWPF
                         {
                             File.Delete(fileName);
                         }
-                        catch (IOException)
+                        catch (Exception ex) when (ex is IOException or UnauthorizedAccessException)
                         {
                             MessageBox.Show("Unable to delete the existing file.  " +
                                 "Either choose another file name, or find the application that is " +
